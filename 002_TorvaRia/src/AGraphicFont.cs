@@ -3,12 +3,6 @@ namespace TorvaRia {
 using System.Collections.Generic;
 using System.Drawing;
 
-public enum GraphicFontType {
-    WideBlueFont,
-    WideWhiteFont,
-    WideWhiteFontSmall
-}
-
 /// <summary>
 /// One shared font per type, bitmaps loaded from embedded resources on first use and then cached
 /// per character.

@@ -224,7 +224,7 @@ namespace TorvaRia
                     string w0 = nextCmd;
                     string w = GetSect(w0);
                     sDdb.ReadFromDevice(w);
-                    sDdb.ReadFromCache(w, out var result);
+                    sDdb.ReadFromCache(w, out string result);
                     // When a synonym was used, both the typed name and the resolved name are
                     // shown.
                     if (w != w0)

@@ -152,7 +152,15 @@ namespace TorvaRia
 		ShiftLight = 128,
 
 		/// <summary>Bike summary/warranty voided is installed.</summary>
-		BikeSummary = 256
+		BikeSummary = 256,
+
+		InmDynamicAfrFuelAdd = FuelMap,
+
+		DynamicTrim = Gear,
+
+		InmDynamicAfrSensor = Mapping,
+
+		FactoryFuelTrimByCylinder = CylinderTrim
 	}
 
 	public enum IoGroup : int
