@@ -3,9 +3,7 @@ namespace TorvaRia {
     using System.ComponentModel;
     using System.Drawing;
     using System.Windows.Forms;
-    using MapperLib;
     using EvteRio.Windows.iGridLib;
-    using PrileVanLib;
 
     public partial class MainForm : Form, IReconnectDialog {
         private void InitializeComponentPart2() {

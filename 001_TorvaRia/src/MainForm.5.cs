@@ -7,10 +7,6 @@ namespace TorvaRia
     using Microsoft.VisualBasic;
     using TorvaRia.forms;
     using TorvaRia.controls;
-    using TorvaRia.interfaces;
-    using gCtrlProgBar;
-    using gCtrlRectButton;
-    using GaugeLabel;
 
     public partial class MainForm : Form, IReconnectDialog
     {

@@ -4,9 +4,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-using TorvaRia.Properties;
 using EvteRio.Windows.iGridLib;
-using BrideLio.MapperLib;
 using TorvaRia;
 using Microsoft.Win32;
 

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using MapperLib;
 using EvteRio.Windows.iGridLib;
 using System.Drawing;
 using System.Runtime.InteropServices.ComTypes;

@@ -6,7 +6,6 @@ using System.Resources;
 using System.Xml.Serialization;
 using EvteRio.Windows.iGridLib;
 using Microsoft.VisualBasic;
-using MapperLib;
 
 namespace TorvaRia
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using EvteRio.Windows.iGridLib;
-using MapperLib;
 using Microsoft.VisualBasic;
 using System.ComponentModel;
 using System.Timers;

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Linq;
 using System.Resources;
 
-using TorvaRia.DialogHandler;
 
 
 namespace TorvaRia

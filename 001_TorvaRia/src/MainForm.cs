@@ -5,7 +5,6 @@ using System.Runtime.InteropServices;
 using EvteRio.Windows.iGridLib;
 using System.Linq;
 using System.Threading;
-using PrileVanMapLib;
 using TorvaRia.forms;
 using TorvaRia.controls;
 

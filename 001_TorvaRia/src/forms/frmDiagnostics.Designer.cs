@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using ZZ_MapperLib_Ddb;
 
 namespace TorvaRia.forms
 {

@@ -1,9 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using ZZ_MapperLib_Ddb;
 using TorvaRia.Properties;
-using VELNEVIO.ToolTipLib;
 
 namespace TorvaRia.forms
 {
