@@ -22,6 +22,16 @@ namespace TorvaRia
 
         public bool SaveFirst { get { return fWasSaveFirstChosen; } }
 
+        /// <summary>
+        /// Culture the dialog texts are translated with; callers set it before ShowDialog.
+        /// </summary>
+        public static clsCulture appCulture = new clsCulture();
+
+        /// <summary>
+        /// Replaces the standard modification warning for the next ShowDialog only.
+        /// </summary>
+        public static string DisplayText;
+
 		public AConfirmForm()
 		{
 			//
@@ -48,6 +58,16 @@ namespace TorvaRia
         public static bool ShowDialog(out bool saveFirst)
         {
             AConfirmForm form = new AConfirmForm();
+            form.Text = appCulture.Translate(clsCulture.kModificationWarn);
+            form.label1.Text = DisplayText ?? appCulture.Translate(clsCulture.kModifyWarning);
+            DisplayText = null;
+            // A longer text grows the label and pushes the checkbox and the window down.
+            int grow = form.label1.GetPreferredSize(new Size(form.label1.Width, 0)).Height - form.label1.Height;
+            if (grow > 0) { form.label1.Height += grow; form.fDontShowAgainCheckbox.Top += grow; form.Height += grow; }
+            form.fDontShowAgainCheckbox.Text = appCulture.Translate(clsCulture.kDontShow);
+            form.fModifyButton.Text = appCulture.Translate(clsCulture.kModify);
+            form.fSaveFirstButton.Text = appCulture.Translate(clsCulture.kSaveFirst);
+            form.fCancelButton.Text = appCulture.Translate(clsCulture.kCancel);
             bool bShowDialog;
             try
             {

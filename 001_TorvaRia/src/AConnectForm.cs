@@ -106,9 +106,9 @@ namespace TorvaRia {
                     );
                 }
             } else if (AComPort.OfflineMode) {
-                // Index 0 means Gauge and anything else means QS4. This branch also runs after
+                // Index 0 means Gauge and anything else means QS4_USB. This branch also runs after
                 // Exit, which sets OfflineMode and then closes with Cancel.
-                offlineDeviceType = offlineList.SelectedIndex == 0 ? DeviceType.Gauge : DeviceType.QS4;
+                offlineDeviceType = offlineList.SelectedIndex == 0 ? DeviceType.Gauge : DeviceType.QS4_USB;
             }
             TopMost = true;
             return gotOK;

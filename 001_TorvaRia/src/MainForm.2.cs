@@ -153,6 +153,8 @@ namespace TorvaRia
                 // Spin buttons:
                 foreach (SpinButtonGroup xButtonGroup in Enum.GetValues(typeof(SpinButtonGroup)))
                 {
+                    // GetValues lists a group again for each of its other names.
+                    if (fSpinButtons.ContainsKey(xButtonGroup)) continue;
                     fSpinButtons[xButtonGroup] = new List<ASpinButton>();
 
                     for (int xIndex = 0; xIndex < GetSpinButtonCount(xButtonGroup); ++xIndex)
@@ -481,6 +483,8 @@ namespace TorvaRia
             // Centres vertically and then lifts the panel by 25 pixels. With Height 800 and panel
             // height 768, Top = 400 - 384 - 25 = -9, so Top can go negative.
             formContentPanel.Top = Height / 2 - formContentPanel.Height / 2 - 25;
+            // Mono's auto-scaling resizes the form inside InitializeComponent, before xCulture exists.
+            if (null == xCulture) return;
             rbControlsResizeActivate();
         }
 

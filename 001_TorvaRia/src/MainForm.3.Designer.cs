@@ -102,7 +102,7 @@ namespace TorvaRia {
             v150.UserCultureLCID = 1;
             v150.UserCultureName = "";
             this.gaugesMapGearFuel1.Gauge_Culture = v150;
-            this.gaugesMapGearFuel1.Gauge_DeviceType = TorvaRia.GaugesMapGearFuel.qDeviceType.Official;
+            this.gaugesMapGearFuel1.Gauge_DeviceType = 0;
             this.gaugesMapGearFuel1.Gauge_FuelAdjust = 0;
             this.gaugesMapGearFuel1.Gauge_FuelAdjust_Text = "FUEL ADJUST";
             this.gaugesMapGearFuel1.Gauge_FuelAdjust_Visible = false;
@@ -262,16 +262,5 @@ namespace TorvaRia {
             this.ResumeLayout(false);
             this.PerformLayout();
         }
-
-        private System.Windows.Forms.Button cmdTab_SelfMapping;
-        private System.Windows.Forms.Button cmdTab_QS;
-        private System.Windows.Forms.Button cmdTab_TC;
-        private System.Windows.Forms.PictureBox picCompanyLogo;
-        private GaugesMapGearFuel gaugesMapGearFuel1;
-        private GaugesTPS gaugesTPS1;
-        private GaugesRPM gaugesRPM1;
-        private GaugesAFR gaugesAFR1;
-        private System.Windows.Forms.Panel formContentPanel;
-        private System.Windows.Forms.Button cmdTab_Diagnostics;
     }
 }

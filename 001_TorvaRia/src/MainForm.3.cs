@@ -451,7 +451,7 @@ namespace TorvaRia
                 case kButtonSmooth:
                     {
                         bool proceed, saveFirst;
-                        proceed = AConfirmModifyForm.ShowDialog(out saveFirst);
+                        proceed = AConfirmForm.ShowDialog(out saveFirst);
                         if(proceed)
                         {
                             if(saveFirst)

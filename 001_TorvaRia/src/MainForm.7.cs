@@ -872,9 +872,9 @@ namespace TorvaRia
                 }
                 else
                 {
-                    AConfirmModifyForm.appCulture = xCulture;
+                    AConfirmForm.appCulture = xCulture;
                     bool bSaveChanges;
-                    bool fDialogResult = AConfirmModifyForm.ShowDialog(out bSaveChanges);
+                    bool fDialogResult = AConfirmForm.ShowDialog(out bSaveChanges);
                     if (fDialogResult)
                     {
                         // Saving happens before the fuel adds are applied, so the saved file holds

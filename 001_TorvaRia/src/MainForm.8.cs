@@ -203,12 +203,12 @@ namespace TorvaRia
         {
             if (this.rbCurrentTcMode != "btnTC_Default")
             {
-                AConfirmModifyForm.appCulture = xCulture;
+                AConfirmForm.appCulture = xCulture;
                 // The prompt text is translated for the current culture, and the same dialog
                 // instance is reused for each mode switch.
-                AConfirmModifyForm.DisplayText = xCulture.TranslateMessageBox("You are about to change the factory TC parameters.\nAre you sure you want to switch modes?\n\nYour TC map is about to be overwritten!").ToString();
+                AConfirmForm.DisplayText = xCulture.TranslateMessageBox("You are about to change the factory TC parameters.\nAre you sure you want to switch modes?\n\nYour TC map is about to be overwritten!").ToString();
                 bool confirmSave;
-                bool confirm = AConfirmModifyForm.ShowDialog(out confirmSave);
+                bool confirm = AConfirmForm.ShowDialog(out confirmSave);
 
                 if (confirm)
                 {
@@ -252,10 +252,10 @@ namespace TorvaRia
             }
             else if (this.rbCurrentTcMode != "btnTC_Expert")
             {
-                AConfirmModifyForm.appCulture = xCulture;
-                AConfirmModifyForm.DisplayText = xCulture.TranslateMessageBox("You are about to change the factory TC parameters.\nAre you sure you want to switch modes?\n\nYour TC map is about to be overwritten!").ToString();
+                AConfirmForm.appCulture = xCulture;
+                AConfirmForm.DisplayText = xCulture.TranslateMessageBox("You are about to change the factory TC parameters.\nAre you sure you want to switch modes?\n\nYour TC map is about to be overwritten!").ToString();
                 bool confirmSave;
-                bool confirm = AConfirmModifyForm.ShowDialog(out confirmSave);
+                bool confirm = AConfirmForm.ShowDialog(out confirmSave);
 
                 if (confirm)
                 {

@@ -194,7 +194,7 @@ namespace TorvaRia {
         AConnectForm fConnectForm;
     	TorvaRia.forms.frmSplash fSplashForm; // frmSometing classes in TorvaRia.Forms namespace for VS designer convenience
         TorvaRia.forms.frmDiagnostics fDiagnosticsForm;
-        ADdb fDdb = new Ddb();
+        ADdb fDdb;
         AMap fMap;
         AMapFiler fMapFiler;
 
@@ -221,6 +221,8 @@ namespace TorvaRia {
         #endregion
 
         #region static members
+
+        static MainForm sInstance;
 
         public static MainForm Instance {
             get { return sInstance; }

@@ -9,7 +9,8 @@ namespace TorvaRia
         public enum GaugeType
         {
             SimpleOneDirection,
-            ThreePartTwoDirection
+            ThreePartTwoDirection,
+            Afr = SimpleOneDirection
         }
 
         private GaugeType fGaugeType;

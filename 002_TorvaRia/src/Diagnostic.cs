@@ -101,6 +101,13 @@ namespace TorvaRia
 
         /// <summary>WBRX AFR (air fuel ratio) sensor installed, working and reporting data.</summary>
         AfrPresent = 128,
+
+        /// <summary>The program's names of the bits above.</summary>
+        TpsOor = TpsOutOfRange, TpsOnOff = Qs4UsbShiftSwitchOn,
+        NoRpm = NoRpmSignal, RpmSignalError = NoRpmSignal,
+        AfsWarmup = AfrReady, AfsActive = AfrReady, FuelFeedback = AfrReady, DPAUX2 = AfrReady,
+        AfsError = FuelSensorError, AfsSignalError = FuelSensorError,
+        AfsPresent = AfrPresent, AfsInput = AfrPresent, WidebandConnected = AfrPresent, AFR_SENSOR = AfrPresent, SelfMapping = AfrPresent,
     }
     #endregion enums
 }

@@ -41,7 +41,26 @@ namespace TorvaRia
 
 
         /// <summary>PrileVan with Traction control and Data lock.</summary>
-		PrileVanDvTc = 9
+		PrileVanDvTc = 9,
+
+		/// <summary>
+		/// A device that answers with an unset type byte; the program closes. Not None, which is
+		/// also the type seen offline.
+		/// </summary>
+		Unknown = 0xFF, UNKNOWN = Unknown,
+
+		/// <summary>The program's names of the device numbers above, in the same order.</summary>
+		Plain = PrileVan, Qs1 = PrileVanQs, Qst1 = PrileVanTc, QuickShift2 = Pim2,
+		MX = PrileVanMx, QS4_USB = Qs4Usb, QS4 = PrileVanDv, Qs2 = PrileVanDvQs, Qst2 = PrileVanDvTc,
+
+		/// <summary>Offline "PrileVan" model of the connect dialog.</summary>
+		Gauge = PrileVan,
+
+		/// <summary>Device without throttle sensor (the throttle gauge is hidden).</summary>
+		ZTrax = Qs4Usb,
+
+		/// <summary>Written by the temporary debug mode; not Unknown, so the program stays open.</summary>
+		DEBUG = PrileVanDvTc
     }
 
 	/// <summary>
@@ -76,7 +95,14 @@ namespace TorvaRia
 
 
         /// <summary>15 pixel font.</summary>
-		WideBlueFont
+		WideBlueFont,
+
+		/// <summary>The program's names of the fonts above.</summary>
+		GrayStandardSmall = PlainSystemTextWhite10, GrayMedium = PlainSystemTextWhite12,
+		GrayLargeCondensed = WideWhiteFont, GrayTitleLargeCondensed = WideWhiteFontSmall,
+		RedStandardCondensed = PlainSystemTextRed12, RedLargeCondensed = PlainSystemTextRed12,
+		GreenStandardCondensed = PlainSystemTextGreen12,
+		BoldCenter = WideWhiteFont, ValueCenterDim = WideBlueFont, DimCenter = WideBlueFont
 	}
 
 
@@ -160,7 +186,34 @@ namespace TorvaRia
 
 		InmDynamicAfrSensor = Mapping,
 
-		FactoryFuelTrimByCylinder = CylinderTrim
+		FactoryFuelTrimByCylinder = CylinderTrim,
+
+		/// <summary>Fuel map tab and its controls.</summary>
+		Base = FuelMap, FuelBase = FuelMap, DataCollection = FuelMap, FUEL_AND_IGNITION = FuelMap,
+
+		/// <summary>Gear readout, gear trims and gear learning.</summary>
+		FuelTrimByGear = Gear, GearDependentAfrMap = Gear, AlternativeGearSensor = Gear,
+
+		/// <summary>Self mapping tab and the AFR sensor.</summary>
+		SelfMapping = Mapping, MappingFunction = Mapping, UNKNOWN_2D = Mapping, AfrSensor = Mapping,
+
+		/// <summary>Diagnostics tab.</summary>
+		RealTimeStatus = Diagnostics, DiagnosticsOutput = Diagnostics,
+
+		/// <summary>Quick shift tab.</summary>
+		QkShft = QuickShift, QuickShifter = QuickShift, QUICKSHIFT = QuickShift,
+
+		/// <summary>Traction control tab.</summary>
+		Tc = TractionControl, TRACTION_CONTROL = TractionControl, TrimSwitch = TractionControl,
+
+		/// <summary>Front and rear cylinder trims.</summary>
+		FuelTrimByCylinder = CylinderTrim, FuelTrimByCylinderTable = CylinderTrim, Fourth_Three_Cylinder_Psi_Sensors = CylinderTrim,
+
+		/// <summary>Shift switch and shift points instead of a throttle sensor (QS4 USB only).</summary>
+		ShiftSwitch = ShiftLight, QsRpm = ShiftLight, XpTps = ShiftLight, SimpleThrottle = ShiftLight, SIXTH_GEAR = ShiftLight,
+
+		/// <summary>Bike details and serial number.</summary>
+		BikeInfo = BikeSummary, Remap = BikeSummary
 	}
 
 	public enum IoGroup : int
@@ -202,7 +255,11 @@ namespace TorvaRia
 		TcMap = 1,
 
 		/// <summary>Quick Shift Map.</summary>
-		QsMap = 2
+		QsMap = 2,
+
+		TractionControlParameters = TcMap,
+
+		QuickShiftParameters = QsMap
     }
 
 	/// <summary>
@@ -251,7 +308,13 @@ namespace TorvaRia
 		/// Members take implicit values 0 to 4 in this order, so inserting one shifts the values of
 		/// those after it.
 		/// </summary>
-		FuelTrimByGear, FuelTrimByCylinder, TcTrim, QuickShift, ShiftPoint
+		FuelTrimByGear, FuelTrimByCylinder, TcTrim, QuickShift, ShiftPoint,
+
+		/// <summary>
+		/// The program's names of the groups above; Enum.GetValues lists each of these again.
+		/// </summary>
+		CutTime = QuickShift, Triple = FuelTrimByCylinder, Quad = FuelTrimByGear, Single = QuickShift,
+		FUEL_ADD = FuelTrimByGear, TPS_2D = FuelTrimByCylinder, FUEL_ADD_3D = TcTrim, FUEL_TRIM_TC = QuickShift, CUT_LEVEL_TC = ShiftPoint
 	}
 
 #pragma warning restore 1591
@@ -307,7 +370,14 @@ namespace TorvaRia
 		/// Off as in Don't have a map of the TC Trim values which corresponds to "Off".
 		/// Or Off as in "Traction control is turned off" and nothing else.
 		/// </summary>
-		TcModeNotAvailable = 4
+		TcModeNotAvailable = 4,
+
+		Default = TcDefault, Novice = TcNovice, Amateur = TcAmateur, Expert = TcExpert,
+
+		/// <summary>Set by the Expert button; read back as Expert.</summary>
+		ExpertCertified = TcExpert,
+
+		FactoryNoTcSupport = TcModeNotAvailable
     }
 
 	public enum TcTrimByGear : int
@@ -315,7 +385,10 @@ namespace TorvaRia
 		/// <summary>
 		/// Off is -9, a trim value rather than zero, so a zero trim does not mean off.
 		/// </summary>
-		Off = -9
+		Off = -9,
+
+		/// <summary>Written for a gear whose slider is at OFF.</summary>
+		FactoryValue = Off
     }
 
 	#endregion enums

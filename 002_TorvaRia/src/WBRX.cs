@@ -18,7 +18,12 @@ namespace TorvaRia
         Calculate = 2,
 
         /// <summary>Collection Zero data.</summary>
-        Zero = 3
+        Zero = 3,
+
+        /// <summary>The program's names of the modes above.</summary>
+        OFF = Off, OFFLINE = Off, EngineControlsIdle = Off,
+        COLLECT = Collection, MappingStart = Collection, CollectingData = Collection, ManualCalibration = Collection,
+        MappingRetrieve = Calculate, RetrieveMeasuredResults = Calculate
     }
 
     /// <summary>
@@ -33,7 +38,12 @@ namespace TorvaRia
         Afrs = 1,
 
         /// <summary>Display Target AFR values in <see cref="FuelMapTable"/>.</summary>
-        Targets = 2
+        Targets = 2,
+
+        /// <summary>The program's names of the views above; with Targets shown a grid edit saves the targets.</summary>
+        FuelAdd = FuelAdds, OutputFuelAdds = FuelAdds,
+        AFR = Afrs, Measured = Afrs, MeasuredAfrs = Afrs,
+        Target = Targets, TargetAfrs = Targets, Edit = Targets, Absolute = Targets, OFF = Targets
     }
 
     #endregion enums
