@@ -89,7 +89,7 @@ namespace EvteRio.Windows.iGridLib
         }
 
         /// <summary>
-        /// The text colour, or Color.Empty for the grid's ForeColor.
+        /// The text colour, or Color.Empty for the window text colour (SystemColors.WindowText).
         /// </summary>
         public Color ForeColor
         {

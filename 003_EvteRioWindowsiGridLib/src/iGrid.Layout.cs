@@ -503,7 +503,7 @@ namespace EvteRio.Windows.iGridLib
             iGCellData data = this.GetCellDataInternal(rowIndex, colIndex);
             bool selected = this.IsCellSelectedForPaint(rowIndex, colOrder, data.Selected);
             Color backColor = data.BackColor.IsEmpty ? SystemColors.Window : data.BackColor;
-            Color foreColor = data.ForeColor.IsEmpty ? this.ForeColor : data.ForeColor;
+            Color foreColor = data.ForeColor.IsEmpty ? SystemColors.WindowText : data.ForeColor;
             bool editing = (rowIndex == this.fEditCell.RowIndex) && (colIndex == this.fEditCell.ColIndex);
             if (editing)
             {
