@@ -51,6 +51,10 @@ class Device:
         self.set("p.make", b"Stand-in".ljust(16))
         self.set("p.model", b"Bench".ljust(16))
         self.set("p.serial_number", bytes([12, 3, 0x39, 0x30]))
+        # Factory TPS calibration for the d.tps_adc sweep below (closed 20, open 220 counts):
+        # k1 = 10000 / (open - closed), k2 = closed * k1.
+        self.set("p.tps_k1", (50).to_bytes(2, "big"))
+        self.set("p.tps_k2", (1000).to_bytes(2, "big"))
         self.set("m.map1.map_name", b"MAP 1".ljust(16))
         self.set("m.map2.map_name", b"MAP 2".ljust(16))
         self.set("m.afr_results", b"\xff" * self.sym["m.afr_results"][1])
