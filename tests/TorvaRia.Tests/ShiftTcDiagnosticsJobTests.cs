@@ -17,6 +17,9 @@ namespace TorvaRia.Tests
         /// <summary>clsShared.kRegKeyConfirmGear: "0" skips the gear-learn confirmation.</summary>
         const string kConfirmGear = "ConfirmGear";
 
+        /// <summary>AConfirmForm's setting under Application.UserAppDataRegistry: 0 skips the TC mode confirmation.</summary>
+        const string kAskBeforeOverwrite = "AskBeforeOverwrite";
+
         /// <summary>Opens the program on the stand-in device of that type and waits until it has read the device.</summary>
         static ProgramHarness Connect(int deviceType)
         {
@@ -35,9 +38,23 @@ namespace TorvaRia.Tests
             return bytes;
         }
 
+        /// <summary>Opens the program offline with that model and waits for its first status tick.</summary>
+        static ProgramHarness Offline(DeviceType model)
+        {
+            ProgramHarness program = new ProgramHarness(null, model);
+            Assert.True(program.WaitFor(() => program.Form.Text.Contains("(Offline Mode)")));
+            return program;
+        }
+
         static void Press(Control control, char key)
         {
             typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { new KeyPressEventArgs(key) });
+        }
+
+        /// <summary>Raises a control's protected On... event method, e.g. OnLeave or OnDoubleClick.</summary>
+        static void Raise(Control control, string onEvent)
+        {
+            typeof(Control).GetMethod(onEvent, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
         }
 
         static T Field<T>(object owner, string name)
@@ -197,7 +214,7 @@ namespace TorvaRia.Tests
                     Field<Button>(diag, "btnDiag_TPS_Save").PerformClick();
                     Field<Button>(diag, "btnDiag_Gear_Learn2").PerformClick();
                     learned = Field<Label>(diag, "lblDiag_Gear_Learn2").Text;
-                    typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Field<Label>(diag, "lblDiag_Gear_Learn3"), new object[] { EventArgs.Empty });
+                    Raise(Field<Label>(diag, "lblDiag_Gear_Learn3"), "OnDoubleClick");
                     Field<TextBox>(diag, "txtDiag_Gear_Learn3").Text = "1500";
                     Field<Button>(diag, "btnClose").PerformClick();
                 }))
@@ -225,6 +242,82 @@ namespace TorvaRia.Tests
                 key = Registry.CurrentUser.CreateSubKey(ProgramHarness.kRegistryKey);
                 if (null == savedConfirm) key.DeleteValue(kConfirmGear, false);
                 else key.SetValue(kConfirmGear, savedConfirm);
+            }
+        }
+
+        [Fact]
+        public void TypedShiftRpmIsClampedToTheSliderAndStoredInHundreds()
+        {
+            using (ProgramHarness program = Offline(DeviceType.Qs4Usb))
+            {
+                program.Get<Button>("cmdTab_QS").PerformClick();
+                TextBox shiftRpm2 = program.Get<TextBox>("txtQS_RPM2");
+                shiftRpm2.Text = "20000";
+                Press(shiftRpm2, '\r');
+
+                Assert.Equal("18000", shiftRpm2.Text);
+                Assert.Equal(180, DeviceBytes(program, "m.map1.shift_point")[2]);
+            }
+        }
+
+        [Fact]
+        public void TrimTypedBelowItsRangeTurnsTheGearOffAndEscapeKeepsOff()
+        {
+            using (ProgramHarness program = Offline(DeviceType.PrileVanTc))
+            {
+                program.Get<Button>("cmdTab_TC").PerformClick();
+                TextBox trim3 = program.Get<TextBox>("txtTC_Gear3");
+                trim3.Text = "-8";
+                Raise(trim3, "OnLeave");
+                Assert.Equal("OFF", trim3.Text);
+                Assert.Equal(unchecked((byte)(int)TcTrimByGear.Off), DeviceBytes(program, "m.map1.tc_gear_adder")[3]);
+
+                trim3.Text = "3";
+                Press(trim3, (char)Keys.Escape);
+                Assert.Equal("OFF", trim3.Text);
+            }
+        }
+
+        [DeviceLinkTests.ShimFact]
+        public void CancelledConfirmationsLeaveTheDeviceAsItWas()
+        {
+            RegistryKey key = Registry.CurrentUser.CreateSubKey(ProgramHarness.kRegistryKey);
+            object savedConfirm = key.GetValue(kConfirmGear);
+            key.SetValue(kConfirmGear, "1");
+            object savedAsk = Application.UserAppDataRegistry.GetValue(kAskBeforeOverwrite);
+            Application.UserAppDataRegistry.SetValue(kAskBeforeOverwrite, 1);
+            try
+            {
+                using (ProgramHarness program = Connect((int)DeviceType.PrileVanTc))
+                using (Timer cancel = Answer("Cancel"))
+                using (Timer ok = Answer("OK"))
+                using (Timer steps = WhenOpen<frmDiagnostics>(diag =>
+                {
+                    Field<Button>(diag, "btnDiag_Gear_Learn4").PerformClick();
+                    Field<TextBox>(diag, "txtDiag_TPS_Closed").Text = "0.49";
+                    Field<Button>(diag, "btnDiag_TPS_Save").PerformClick();
+                }))
+                {
+                    program.Get<Button>("cmdTab_TC").PerformClick();
+                    program.Get<Button>("btnTC_Expert").PerformClick();
+                    program.Get<Button>("cmdTab_Diagnostics").PerformClick();
+                    Rethrow(steps);
+
+                    Assert.Equal((byte)TcMode.Default, DeviceBytes(program, "p.tc_mode")[0]);
+                    byte[] gears = DeviceBytes(program, "p.gear_ratio_store");
+                    Assert.Equal(0, (gears[8] << 8) + gears[9]);
+                    // The stand-in's factory calibration, k1 50 and k2 1000.
+                    Assert.Equal(new byte[] { 0, 50 }, DeviceBytes(program, "p.tps_k1"));
+                    Assert.Equal(new byte[] { 1000 >> 8, 1000 & 0xFF }, DeviceBytes(program, "p.tps_k2"));
+                }
+            }
+            finally
+            {
+                key = Registry.CurrentUser.CreateSubKey(ProgramHarness.kRegistryKey);
+                if (null == savedConfirm) key.DeleteValue(kConfirmGear, false);
+                else key.SetValue(kConfirmGear, savedConfirm);
+                if (null == savedAsk) Application.UserAppDataRegistry.DeleteValue(kAskBeforeOverwrite, false);
+                else Application.UserAppDataRegistry.SetValue(kAskBeforeOverwrite, savedAsk);
             }
         }
     }
