@@ -243,11 +243,11 @@ namespace TorvaRia
 
         private AIncModifier GetModifierForGrid(iGrid grid)
         {
-            // Every grid on the mapping tab takes this branch. The result is null unless the view
-            // shows fuel adds.
+            // Every grid on the mapping tab takes this branch. Only the editable target view gets
+            // the AFR modifier; the other views get null, so the adjust form applies fuel adds.
             if(IsMappingTab())
             {
-                return ((AfrViewMode.FuelAdds == fMap.AfrViewMode) ? AIncModifier.InstAfrInput : null);
+                return ((AfrViewMode.Targets == fMap.AfrViewMode) ? AIncModifier.InstAfrInput : null);
             }
             else if(IsMainTab() && (this.largeGrid == grid))
             {

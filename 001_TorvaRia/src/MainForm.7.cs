@@ -881,9 +881,9 @@ namespace TorvaRia
                         // the main map without them.
                         if (bSaveChanges)
                         {
-                            // The save handler is called with null EventArgs, so it must not read
-                            // its e argument.
-                            btnFooterSave_Click(this, null);
+                            // On this tab the footer save writes the AFR targets, so the main
+                            // map is saved as a fuel map file directly.
+                            fMapFiler.SaveMap(this, MapFileType.FuelMap);
                         }
                         Cursor.Current = Cursors.WaitCursor;
                         // As in Start, the ignore-read-count flag is raised only around the apply
