@@ -491,6 +491,9 @@ namespace TorvaRia {
 		public void SetPortSettings(string portName, string bitsPerSec, string dataBits, string stopBits, string parity, string flowControl) {
 			Monitor.Enter(this);
 			try {
+				// A reconnect attempt may have left the port open, and PortName cannot be changed
+				// while it is.
+				Disconnect();
 				fSerialPort.PortName = portName;
 				fSerialPort.BaudRate = int.Parse(bitsPerSec);
 				fSerialPort.DataBits = int.Parse(dataBits);
