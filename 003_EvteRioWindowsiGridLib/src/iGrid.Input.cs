@@ -44,7 +44,18 @@ namespace EvteRio.Windows.iGridLib
         {
             int rowIndex = this.fMouseData.RowIndex;
             int colIndex = this.fColsMap[this.fMouseData.ColOrder];
-            if ((button != MouseButtons.Left) || !this.IsCellSelectable(rowIndex, colIndex))
+            if (!this.IsCellSelectable(rowIndex, colIndex))
+            {
+                return;
+            }
+            // A right press makes the cell current too, for the Click and the context menu that
+            // follow it; the selection is left as it is.
+            if (button == MouseButtons.Right)
+            {
+                this.SetCurCellCore(new iGCellNavigator(rowIndex, colIndex));
+                return;
+            }
+            if (button != MouseButtons.Left)
             {
                 return;
             }
