@@ -115,7 +115,10 @@ namespace TorvaRia
             switch (section)
             {
                 case "s.afr_sensor":
-                    intValue = sAfr;
+                    // The section holds the sensor's count (AFR = 0.0225 * count + 10.9), as
+                    // AMap.GetDisplayableAfr reads it, so the tenths go back to that form: 130
+                    // (13.0) gives 93.
+                    intValue = (int)((sAfr / 10.0 - 10.9) / 0.0225);
                     return true;
                 case "s.d_r":
                     // d_r is counted in 500-rpm steps and r_bin in 100-rpm steps. For example,

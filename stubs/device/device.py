@@ -55,6 +55,7 @@ class Device:
         self.set("m.map2.map_name", b"MAP 2".ljust(16))
         self.set("m.afr_results", b"\xff" * self.sym["m.afr_results"][1])
         self.csv = read_log(args.csv) if args.csv else None
+        self.map_seconds = args.map_seconds
         self.start = time.time()
         self.mode_done_at = None
         self.rx = bytearray()
@@ -83,7 +84,7 @@ class Device:
         rpm, tps, gear, afr = self.live_values(t)
         rpm_bin = min(rpm // 500, 36)
         tps_bin = 1 + next((i for i, b in enumerate(TPS_BINS) if tps <= b), len(TPS_BINS) - 1)
-        map_number = 1 if self.csv else 1 + int(t / 60) % 2
+        map_number = 1 if self.csv else 1 + int(t / self.map_seconds) % 2
         afr_raw = max(0, min(254, int(round((afr - 10.9) / 0.0225))))
         fa_start, _, _ = self.pos("m.map%d.fa" % map_number)
         fap = self.mem[2][fa_start + rpm_bin * 13 + tps_bin]
@@ -148,6 +149,7 @@ def main():
     ap.add_argument("--type", type=int, default=2, help="p.device_type value (DeviceType number)")
     ap.add_argument("--table", type=int, default=5, choices=sorted(FAST_STATUS_CMD), help="symbol table version")
     ap.add_argument("--csv", help="log to replay (columns: time, rpm, tps, -, gear, afr)")
+    ap.add_argument("--map-seconds", type=float, default=60, help="seconds on each map before the rider's switch flips to the other")
     args = ap.parse_args()
     dev = Device(args)
     master, slave = os.openpty()
