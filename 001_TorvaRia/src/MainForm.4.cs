@@ -826,6 +826,8 @@ namespace TorvaRia
 
             AUserFile.Log("Before reading main map data");
             fDdb.ReadFromDevice("s");
+            // Exit in the connect dialog, which this read can open, has closed every form.
+            if (IsDisposed) return;
             AUserFile.Log("After reading main map data");
             fDdb.ReadFromDevice("p.device_type");
 

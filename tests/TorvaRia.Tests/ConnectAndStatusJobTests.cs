@@ -287,9 +287,7 @@ namespace TorvaRia.Tests
                 bench.DeadLine(kDeadPort);
                 using (OnDialog<AConnectForm>(dialog => Field<Button>(dialog, "closeButton").PerformClick()))
                 {
-                    // The start carries on after Application.Exit and fails on the splash form it
-                    // closed (left as it is: the program ends either way).
-                    Assert.Throws<ObjectDisposedException>(() => bench.Show(kDeadPort, true));
+                    bench.Show(kDeadPort, true);
                 }
                 Assert.True(bench.Form.IsDisposed);
                 Assert.Empty(EnumerateForms());

@@ -64,9 +64,9 @@ namespace TorvaRia.Tests
 
         /// <summary>
         /// While the returned timer runs, a dialog that opens (modal form or message box) is
-        /// answered with its button of that text, as a user would.
+        /// answered with the first of these buttons that it has, as a user would.
         /// </summary>
-        static Timer Answer(string buttonText)
+        static Timer Answer(params string[] buttonTexts)
         {
             Timer timer = new Timer();
             timer.Interval = 100;
@@ -74,11 +74,14 @@ namespace TorvaRia.Tests
             {
                 foreach (Form form in Application.OpenForms)
                 {
-                    Button button = FindButton(form, buttonText);
-                    if (form.Modal && null != button)
+                    foreach (string buttonText in buttonTexts)
                     {
-                        button.PerformClick();
-                        return;
+                        Button button = FindButton(form, buttonText);
+                        if (form.Modal && null != button)
+                        {
+                            button.PerformClick();
+                            return;
+                        }
                     }
                 }
             };
@@ -289,8 +292,7 @@ namespace TorvaRia.Tests
             try
             {
                 using (ProgramHarness program = Connect((int)DeviceType.PrileVanTc))
-                using (Timer cancel = Answer("Cancel"))
-                using (Timer ok = Answer("OK"))
+                using (Timer cancel = Answer("Cancel", "OK"))
                 using (Timer steps = WhenOpen<frmDiagnostics>(diag =>
                 {
                     Field<Button>(diag, "btnDiag_Gear_Learn4").PerformClick();
