@@ -1,4 +1,5 @@
 using System.Globalization;
+using System.IO;
 using System.Threading;
 using TorvaRia;
 using Xunit;
@@ -35,6 +36,33 @@ namespace TorvaRia.Tests
             Assert.Equal(13, table.GetCellByIndex(1, 1));
             Assert.Equal(3, table.GetCellByIndex(2, 1));
             Assert.Equal(90, table.GetCellByIndex(0, 0));
+        }
+
+        [Fact]
+        public void ReplaySkipsLinesThatDoNotParseAndFeedsTheStatusReads()
+        {
+            string log = Path.GetTempFileName();
+            File.WriteAllText(log, "time,rpm,tps,x,gear,afr\n0.1,7250,35.5,0,5,14.7\n0.2,bad,line\n");
+            ADdb ddb = new ADdb(null);
+            try
+            {
+                ASimulationParser.InitSimulation(true, log);
+                // From any line, the header and the bad line are passed over to the one good line.
+                for (int i = 0; i < 2; i++)
+                {
+                    ASimulationParser.GetNextValues();
+                    int rpmBin, gear, tps;
+                    ddb.ReadFromCache("s.r_bin", out rpmBin);
+                    ddb.ReadFromCache("s.g", out gear);
+                    ddb.ReadFromCache("s.tps", out tps);
+                    Assert.Equal(new[] { 72, 5, 35 }, new[] { rpmBin, gear, tps });
+                }
+            }
+            finally
+            {
+                ASimulationParser.InitSimulation(false, log);
+                File.Delete(log);
+            }
         }
     }
 }
