@@ -935,6 +935,13 @@ namespace TorvaRia
 
         public bool ShowConnectionDialog(out DeviceType offlineDeviceType)
         {
+            if (InvokeRequired)
+            {
+                DeviceType xType = DeviceType.None;
+                bool xResult = (bool)Invoke(new Func<bool>(() => ShowConnectionDialog(out xType)));
+                offlineDeviceType = xType;
+                return xResult;
+            }
             // The culture is set before the dialog is shown so it opens translated.
             fConnectForm.Gauge_Culture = xCulture;
             return fConnectForm.ShowConnectionDialog(out offlineDeviceType);

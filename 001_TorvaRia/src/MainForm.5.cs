@@ -12,6 +12,13 @@ namespace TorvaRia
     {
         public void HideConnectingIndicator()
         {
+            // The typed console calls these from its own thread; the window's controls are drawn
+            // on the window's thread.
+            if (InvokeRequired)
+            {
+                Invoke(new Action(HideConnectingIndicator));
+                return;
+            }
             // This does nothing unless the loading screen is showing, so repeated calls are
             // harmless and the splash is hidden only once.
             if (fGraphicals[kTabLoadingScreen].Visible)
@@ -25,6 +32,11 @@ namespace TorvaRia
 
         public void ShowConnectingIndicator(double progressFraction)
         {
+            if (InvokeRequired)
+            {
+                Invoke(new Action<double>(ShowConnectingIndicator), progressFraction);
+                return;
+            }
             fProgressFraction = progressFraction;
             fGraphicals[kTabLoadingScreen].Visible = true;
             fTextDisplays[kTabLoadingScreenText].Visible = true;
