@@ -63,7 +63,12 @@ namespace TorvaRia
             DisplayText = null;
             // A longer text grows the label and pushes the checkbox and the window down.
             int grow = form.label1.GetPreferredSize(new Size(form.label1.Width, 0)).Height - form.label1.Height;
-            if (grow > 0) { form.label1.Height += grow; form.fDontShowAgainCheckbox.Top += grow; form.Height += grow; }
+            if (grow > 0)
+            {
+                form.label1.Height += grow;
+                form.fDontShowAgainCheckbox.Top += grow;
+                form.Height += grow;
+            }
             form.fDontShowAgainCheckbox.Text = appCulture.Translate(clsCulture.kDontShow);
             form.fModifyButton.Text = appCulture.Translate(clsCulture.kModify);
             form.fSaveFirstButton.Text = appCulture.Translate(clsCulture.kSaveFirst);

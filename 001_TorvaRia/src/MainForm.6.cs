@@ -4,6 +4,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
+using TorvaRia.Properties;
 using EvteRio.Windows.iGridLib;
 using TorvaRia;
 using Microsoft.Win32;

@@ -19,20 +19,6 @@ def load_symbols(table):
     return syms
 
 
-def read_log(path):
-    """One sample per 20 ms; the header line and lines that don't parse are skipped."""
-    rows = []
-    for line in open(path).read().splitlines()[1:]:
-        cells = line.split(",")
-        try:
-            rows.append((int(cells[1]), int(float(cells[2])), int(cells[4]), float(cells[5])))
-        except (ValueError, IndexError):
-            pass
-    if not rows:
-        raise SystemExit("no usable line in " + path)
-    return rows
-
-
 def checksum(*parts):
     return sum(sum(p) for p in parts) & 0xFFFF
 
@@ -58,7 +44,6 @@ class Device:
         self.set("m.map1.map_name", b"MAP 1".ljust(16))
         self.set("m.map2.map_name", b"MAP 2".ljust(16))
         self.set("m.afr_results", b"\xff" * self.sym["m.afr_results"][1])
-        self.csv = read_log(args.csv) if args.csv else None
         self.map_seconds = args.map_seconds
         self.start = time.time()
         self.mode_done_at = None
@@ -76,9 +61,7 @@ class Device:
         return self.mem[group][start:start + length]
 
     def live_values(self, t):
-        """Returns rpm, tps %, gear, AFR from the CSV log (columns as ASimulationParser reads them) or a sweep."""
-        if self.csv:
-            return self.csv[int(t / 0.02) % len(self.csv)]
+        """Returns rpm, tps %, gear, AFR from a sweep."""
         phase = (math.sin(t * 2 * math.pi / 20) + 1) / 2
         rpm = int(1500 + 10500 * phase)
         return rpm, int(100 * phase), 1 + int(t / 10) % 6, 13.0 + math.sin(t / 3)
@@ -88,7 +71,7 @@ class Device:
         rpm, tps, gear, afr = self.live_values(t)
         rpm_bin = min(rpm // 500, 36)
         tps_bin = 1 + next((i for i, b in enumerate(TPS_BINS) if tps <= b), len(TPS_BINS) - 1)
-        map_number = 1 if self.csv else 1 + int(t / self.map_seconds) % 2
+        map_number = 1 + int(t / self.map_seconds) % 2
         afr_raw = max(0, min(254, int(round((afr - 10.9) / 0.0225))))
         fa_start, _, _ = self.pos("m.map%d.fa" % map_number)
         fap = self.mem[2][fa_start + rpm_bin * 13 + tps_bin]
@@ -152,7 +135,6 @@ def main():
     ap.add_argument("--port", default="/dev/ttyUSB7", help="serial port name to link the pty to")
     ap.add_argument("--type", type=int, default=2, help="p.device_type value (DeviceType number)")
     ap.add_argument("--table", type=int, default=5, choices=sorted(FAST_STATUS_CMD), help="symbol table version")
-    ap.add_argument("--csv", help="log to replay (columns: time, rpm, tps, -, gear, afr)")
     ap.add_argument("--map-seconds", type=float, default=60, help="seconds on each map before the rider's switch flips to the other")
     args = ap.parse_args()
     dev = Device(args)

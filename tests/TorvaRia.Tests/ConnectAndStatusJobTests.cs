@@ -10,6 +10,7 @@ using EvteRio.Windows.iGridLib;
 using Microsoft.Win32;
 using TorvaRia.controls;
 using Xunit;
+using static TorvaRia.Tests.ProgramHarness;
 
 namespace TorvaRia.Tests
 {
@@ -19,160 +20,13 @@ namespace TorvaRia.Tests
     /// </summary>
     public class ConnectAndStatusJobTests
     {
-        const string kLivePort = "/dev/ttyUSB8"; // a stand-in device
         const string kDeadPort = "/dev/ttyUSB20"; // a serial line that opens but never answers
 
         #region helpers
 
-        /// <summary>
-        /// The program as a user starts it, with the stand-in device and serial lines it needs;
-        /// Dispose ends them all and puts the saved port back.
-        /// </summary>
-        sealed class Bench : IDisposable
-        {
-            public MainForm Form;
-            readonly List<Process> fProcesses = new List<Process>();
-            readonly List<string> fPorts = new List<string>();
-            readonly object fSavedPort;
-
-            public Bench()
-            {
-                typeof(ProgramHarness).GetMethod("LoadProgramImages", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
-                Key().SetValue("UserCultureName", "en-US");
-                fSavedPort = Key().GetValue("DefaultComPort");
-                AComPort.AutoConfigPort = true;
-            }
-
-            /// <summary>The stand-in device on port, with device.py's other arguments.</summary>
-            public void Device(string port, string arguments)
-            {
-                Start(port, new ProcessStartInfo("python3", "stubs/device/device.py --port " + port + " " + arguments) { WorkingDirectory = ProgramHarness.RepoDir(), UseShellExecute = false });
-            }
-
-            /// <summary>A pseudo-terminal linked as port, that nothing answers on.</summary>
-            public void DeadLine(string port)
-            {
-                Start(port, new ProcessStartInfo("python3", "-c \"import os,time; m,s=os.openpty(); os.symlink(os.ttyname(s),'" + port + "'); time.sleep(300)\"") { UseShellExecute = false });
-            }
-
-            void Start(string port, ProcessStartInfo info)
-            {
-                fProcesses.Add(Process.Start(info));
-                fPorts.Add(port);
-                for (int i = 0; i < 50 && !File.Exists(port); i++) Thread.Sleep(100);
-            }
-
-            /// <summary>
-            /// Starts the main window. manual: on the port settings the connect dialog leaves
-            /// behind; else by the automatic search, which tries the saved port first.
-            /// </summary>
-            public void Show(string port, bool manual)
-            {
-                Key().SetValue("DefaultComPort", port);
-                Form = new MainForm(false);
-                if (manual)
-                {
-                    AComPort.AutoConfigPort = false;
-                    Field<ADdb>(Form, "fDdb").GetComPort().SetPortSettings(port, "9600", "8", "1", "None", "None");
-                }
-                Form.Show();
-            }
-
-            public T Get<T>(string name)
-            {
-                return Field<T>(Form, name);
-            }
-
-            public void Dispose()
-            {
-                if (null != Form && !Form.IsDisposed)
-                {
-                    Form.Close();
-                    Form.Dispose();
-                }
-                foreach (Process process in fProcesses)
-                {
-                    process.Kill();
-                    process.WaitForExit();
-                }
-                foreach (string port in fPorts) File.Delete(port);
-                AComPort.OfflineMode = false;
-                AComPort.AutoConfigPort = true;
-                if (null == fSavedPort) Key().DeleteValue("DefaultComPort", false);
-                else Key().SetValue("DefaultComPort", fSavedPort);
-            }
-        }
-
-        /// <summary>
-        /// The program's settings key, opened afresh each time (Mono invalidates a held key once
-        /// the program closes its own handle on it).
-        /// </summary>
-        static RegistryKey Key()
-        {
-            return Registry.CurrentUser.CreateSubKey(ProgramHarness.kRegistryKey);
-        }
-
-        /// <summary>A control or field of a form, by name.</summary>
-        static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(owner);
-        }
-
         static object Call(object owner, Type type, string method, params object[] arguments)
         {
             return type.GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(owner, arguments);
-        }
-
-        /// <summary>Runs the window's messages until the condition holds or the time is up.</summary>
-        static bool WaitFor(Func<bool> condition, int milliseconds = 10000)
-        {
-            Stopwatch watch = Stopwatch.StartNew();
-            while (!condition())
-            {
-                if (watch.ElapsedMilliseconds > milliseconds) return false;
-                Application.DoEvents();
-                Thread.Sleep(5);
-            }
-            return true;
-        }
-
-        /// <summary>
-        /// Acts once on the first visible form of type T other than the main window as soon as it
-        /// is open (the dialogs are modal, so this runs from a timer inside their loop). Should the
-        /// form still be open 10 s later, it is closed, so a broken dialog fails its test instead
-        /// of hanging it.
-        /// </summary>
-        static System.Windows.Forms.Timer OnDialog<T>(Action<T> act) where T : Form
-        {
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
-            timer.Interval = 200;
-            T acted = null;
-            Stopwatch since = new Stopwatch();
-            timer.Tick += (s, e) =>
-            {
-                if (null != acted)
-                {
-                    if (since.ElapsedMilliseconds > 10000 && !acted.IsDisposed && acted.Visible) acted.Close();
-                    return;
-                }
-                foreach (Form form in new List<Form>(EnumerateForms()))
-                {
-                    if (form is T && !(form is MainForm) && form.Visible)
-                    {
-                        acted = (T)form;
-                        since.Start();
-                        act(acted);
-                        return;
-                    }
-                }
-            };
-            timer.Start();
-            return timer;
-        }
-
-        static IEnumerable<Form> EnumerateForms()
-        {
-            foreach (Form form in Application.OpenForms) yield return form;
         }
 
         static Control Find(Control parent, Func<Control, bool> match)
@@ -196,40 +50,12 @@ namespace TorvaRia.Tests
             Call(grid, typeof(Control), "OnClick", args);
         }
 
-        /// <summary>
-        /// Runs Program.Main with the switches, as the command line would, until script returns
-        /// true (then the main window is closed) or the time is up.
-        /// </summary>
-        static bool RunProgram(string[] args, Func<MainForm, bool> script, int milliseconds = 30000)
-        {
-            bool done = false;
-            Stopwatch watch = Stopwatch.StartNew();
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
-            timer.Interval = 100;
-            timer.Tick += (s, e) =>
-            {
-                MainForm form = MainForm.Instance;
-                if (null == form || !form.Visible) return;
-                if (!done) done = script(form);
-                if (done || watch.ElapsedMilliseconds > milliseconds)
-                {
-                    timer.Stop();
-                    form.Close();
-                }
-            };
-            timer.Start();
-            typeof(MainForm).Assembly.GetType("TorvaRia.Program").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { args });
-            timer.Dispose();
-            foreach (Form form in new List<Form>(EnumerateForms())) form.Close();
-            return done;
-        }
-
         #endregion
 
-        [DeviceLinkTests.ShimFact]
+        [ShimFact]
         public void ConnectDialogManualPortConnectsToTheChosenDevice()
         {
-            using (Bench bench = new Bench())
+            using (ProgramHarness bench = ProgramHarness.Bench())
             {
                 bench.DeadLine(kDeadPort);
                 bench.Device(kLivePort, "--type 3");
@@ -243,18 +69,18 @@ namespace TorvaRia.Tests
                 }))
                 {
                     bench.Show(kDeadPort, true);
-                    Assert.True(WaitFor(() => bench.Get<GaugesRPM>("gaugesRPM1").Gauge_Value > 0, 20000));
+                    Assert.True(bench.WaitFor(() => bench.Get<GaugesRPM>("gaugesRPM1").Gauge_Value > 0, 20000));
                 }
             }
         }
 
-        [DeviceLinkTests.ShimFact]
+        [ShimFact]
         public void ConnectDialogUseDisconnectedRunsTheChosenModelOffline()
         {
             object savedType = Key().GetValue("OfflineType");
             try
             {
-                using (Bench bench = new Bench())
+                using (ProgramHarness bench = ProgramHarness.Bench())
                 {
                     bench.DeadLine(kDeadPort);
                     // "Use disconnected" with the second model, QS4 USB: only its quick-shift tab.
@@ -265,7 +91,7 @@ namespace TorvaRia.Tests
                     }))
                     {
                         bench.Show(kDeadPort, true);
-                        Assert.True(WaitFor(() => bench.Form.Text.Contains("(Offline Mode)")), bench.Form.Text);
+                        Assert.True(bench.WaitFor(() => bench.Form.Text.Contains("(Offline Mode)")), bench.Form.Text);
                     }
                     Assert.True(bench.Get<Button>("cmdTab_QS").Enabled && bench.Get<Panel>("panQS").Visible);
                     Assert.False(bench.Get<Button>("cmdTab_FuelMap").Enabled);
@@ -279,10 +105,10 @@ namespace TorvaRia.Tests
             }
         }
 
-        [DeviceLinkTests.ShimFact]
+        [ShimFact]
         public void ConnectDialogExitEndsTheProgram()
         {
-            using (Bench bench = new Bench())
+            using (ProgramHarness bench = ProgramHarness.Bench())
             {
                 bench.DeadLine(kDeadPort);
                 using (OnDialog<AConnectForm>(dialog => Field<Button>(dialog, "closeButton").PerformClick()))
@@ -290,17 +116,17 @@ namespace TorvaRia.Tests
                     bench.Show(kDeadPort, true);
                 }
                 Assert.True(bench.Form.IsDisposed);
-                Assert.Empty(EnumerateForms());
+                Assert.Empty(Application.OpenForms);
             }
         }
 
-        [DeviceLinkTests.ShimFact]
+        [ShimFact]
         public void LiveStatusFollowsTheDeviceMapSwitchOperatingPointAndRpmMarker()
         {
             object savedMarker = Key().GetValue("RpmMarkerValue");
             try
             {
-                using (Bench bench = new Bench())
+                using (ProgramHarness bench = ProgramHarness.Bench())
                 {
                     bench.Device(kLivePort, "--type 3 --map-seconds 3");
                     // Found by the automatic port search, which tries the saved port first.
@@ -311,7 +137,7 @@ namespace TorvaRia.Tests
                     Func<string, int> cache = section => { int value; ddb.ReadFromCache(section, out value); return value; };
 
                     // The gauges show what the device reports.
-                    Assert.True(WaitFor(() => bench.Get<GaugesRPM>("gaugesRPM1").Gauge_Value > 0));
+                    Assert.True(bench.WaitFor(() => bench.Get<GaugesRPM>("gaugesRPM1").Gauge_Value > 0));
                     Assert.Equal(cache("s.r_bin") * 100, bench.Get<GaugesRPM>("gaugesRPM1").Gauge_Value);
                     Assert.Equal(cache("s.tps"), bench.Get<GaugesTPS>("gaugesTPS1").Gauge_Value);
                     Assert.Equal(map.GetDisplayableAfr(cache("s.afr_sensor")) / 10.0, bench.Get<GaugesAFR>("gaugesAFR1").Gauge_Value, 1);
@@ -322,8 +148,8 @@ namespace TorvaRia.Tests
 
                     // The rider's map switch is followed: number and map name.
                     TextBox mapName = bench.Get<TextBox>("fMapNameTextBox");
-                    Assert.True(WaitFor(() => 2 == status.Gauge_Map && "MAP 2" == mapName.Text));
-                    Assert.True(WaitFor(() => 1 == status.Gauge_Map && "MAP 1" == mapName.Text));
+                    Assert.True(bench.WaitFor(() => 2 == status.Gauge_Map && "MAP 2" == mapName.Text));
+                    Assert.True(bench.WaitFor(() => 1 == status.Gauge_Map && "MAP 1" == mapName.Text));
 
                     // Grid context menu: follow the operating point, with the cross-hairs.
                     iGrid grid = bench.Get<iGrid>("largeGrid");
@@ -331,7 +157,7 @@ namespace TorvaRia.Tests
                     Assert.Same(bench.Get<ContextMenuStrip>("fGridContextMenu"), grid.ContextMenuStrip);
                     bench.Get<ToolStripMenuItem>("fContextMenuTrackOn").PerformClick();
                     Label opText = bench.Get<Label>("opText");
-                    Assert.True(WaitFor(() =>
+                    Assert.True(bench.WaitFor(() =>
                     {
                         int rpmIndex, tpsIndex, gearIndex;
                         map.GetCurrentOperatingPoint(out rpmIndex, out tpsIndex, out gearIndex);
@@ -341,7 +167,7 @@ namespace TorvaRia.Tests
 
                     // A click on the grid stops following; the RPM marker is set through its input box.
                     RightClick(grid, 3, 5);
-                    Assert.True(WaitFor(() => !status.Gauge_TrackOn && null != grid.ContextMenuStrip));
+                    Assert.True(bench.WaitFor(() => !status.Gauge_TrackOn && null != grid.ContextMenuStrip));
                     using (OnDialog<Form>(box =>
                     {
                         Find(box, c => c is TextBox).Text = "9000";
@@ -369,7 +195,7 @@ namespace TorvaRia.Tests
             }
         }
 
-        [DeviceLinkTests.ShimFact]
+        [ShimFact]
         public void TabsFollowTheModelsFeatures()
         {
             Func<ProgramHarness, string> tabs = program =>
@@ -389,7 +215,6 @@ namespace TorvaRia.Tests
                 Assert.True(program.Get<Panel>("panQS").Visible);
             }
             // On the stand-in: quick shift without traction control, then with it.
-            AComPort.AutoConfigPort = true;
             foreach (int type in new int[] { 2, 3 })
             {
                 using (ProgramHarness program = new ProgramHarness(type))
@@ -405,7 +230,6 @@ namespace TorvaRia.Tests
                         Assert.True(program.Get<Panel>(names[1]).Visible, tab);
                     }
                 }
-                AComPort.AutoConfigPort = true;
             }
             // The settings tab opens the settings dialog.
             using (ProgramHarness program = new ProgramHarness())
@@ -419,7 +243,7 @@ namespace TorvaRia.Tests
             }
         }
 
-        [DeviceLinkTests.ShimFact]
+        [ShimFact]
         public void LogReplayDrivesTheGaugesAndSelfMapping()
         {
             // One operating point: 4200 rpm (fuel map column 7), 35 % throttle (row 5), 4th gear, AFR 13.0.
@@ -427,12 +251,11 @@ namespace TorvaRia.Tests
             File.WriteAllText(log, "time,rpm,tps,x,gear,afr,stable\n" + string.Concat(System.Linq.Enumerable.Repeat("0.00,4200,35.0,0,4,13.0,1\n", 20)));
             try
             {
-                using (Bench bench = new Bench())
+                using (ProgramHarness bench = ProgramHarness.Bench())
                 {
                     bench.Device(kLivePort, "--type 3");
-                    Key().SetValue("DefaultComPort", kLivePort);
                     bool started = false;
-                    Assert.True(RunProgram(new string[] { "-s", log }, form =>
+                    Assert.True(bench.Run(new string[] { "-s", log }, form =>
                     {
                         GaugesMapGearFuel status = Field<GaugesMapGearFuel>(form, "gaugesMapGearFuel1");
                         if (!started)
@@ -457,16 +280,15 @@ namespace TorvaRia.Tests
             }
         }
 
-        [DeviceLinkTests.ShimFact]
+        [ShimFact]
         public void DebugSwitchShowsTheTraceOfTheCommandsSent()
         {
-            using (Bench bench = new Bench())
+            using (ProgramHarness bench = ProgramHarness.Bench())
             {
                 bench.Device(kLivePort, "--type 3");
-                Key().SetValue("DefaultComPort", kLivePort);
-                Assert.True(RunProgram(new string[] { "-d" }, form =>
+                Assert.True(bench.Run(new string[] { "-d" }, form =>
                 {
-                    foreach (Form open in EnumerateForms())
+                    foreach (Form open in Application.OpenForms)
                     {
                         // The fast status read of symbol table 5 is command 08.
                         if (open is ADebugTraceForm && Find(open, c => c is TextBox).Text.Contains("Read command: 08")) return true;

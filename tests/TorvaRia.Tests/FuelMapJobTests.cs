@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using EvteRio.Windows.iGridLib;
 using Xunit;
+using static TorvaRia.Tests.ProgramHarness;
 
 namespace TorvaRia.Tests
 {
@@ -22,24 +23,6 @@ namespace TorvaRia.Tests
         static void Raise(Control control, string method, EventArgs e)
         {
             typeof(Control).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { e.GetType() }, null).Invoke(control, new object[] { e });
-        }
-
-        static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
-        }
-
-        /// <summary>
-        /// Reads a symbol back from the device into the program's cache, then from there (an
-        /// indexed symbol gives the byte unsigned).
-        /// </summary>
-        static int FromDevice(ProgramHarness program, string section)
-        {
-            ADdb ddb = program.Get<ADdb>("fDdb");
-            ddb.ReadFromDevice(section);
-            int value;
-            ddb.ReadFromCache(section, out value);
-            return value;
         }
 
         /// <summary>The main window with the fuel map grid filled (13 rows: 12 TPS rows and the RPM labels).</summary>
@@ -82,7 +65,7 @@ namespace TorvaRia.Tests
             return result;
         }
 
-        [DeviceLinkTests.ShimFact]
+        [ShimFact]
         public void GridTypedCellPageKeysAndPasteReachTheDevice()
         {
             using (ProgramHarness program = new ProgramHarness(kDeviceWithTrims))
@@ -107,7 +90,7 @@ namespace TorvaRia.Tests
                 Raise(grid, "OnKeyPress", new KeyPressEventArgs('7'));
                 Raise(grid.Controls.OfType<TextBox>().Single(), "OnKeyDown", new KeyEventArgs(Keys.Enter));
                 Assert.Equal(7, Table(program, 8, 6));
-                Assert.Equal(7, FromDevice(program, DeviceCell(8, 6)));
+                Assert.Equal(7, program.FromDevice(DeviceCell(8, 6)));
 
                 // PageUp twice and PageDown once step both selected cells.
                 Select(grid, 8, 6, 8, 7);
@@ -117,20 +100,20 @@ namespace TorvaRia.Tests
                     Raise(grid, "OnKeyUp", new KeyEventArgs(key));
                 }
                 Assert.Equal("+8", grid.Cells[8, 6].Text);
-                Assert.Equal(1, FromDevice(program, DeviceCell(8, 7)));
+                Assert.Equal(1, program.FromDevice(DeviceCell(8, 7)));
 
                 // Copy, step the cells down, paste: the copied values come back to the device.
                 program.Get<ToolStripMenuItem>("fContextMenuCopyGrid").PerformClick();
                 Raise(grid, "OnKeyDown", new KeyEventArgs(Keys.PageDown));
                 Raise(grid, "OnKeyUp", new KeyEventArgs(Keys.PageDown));
-                Assert.Equal(7, FromDevice(program, DeviceCell(8, 6)));
+                Assert.Equal(7, program.FromDevice(DeviceCell(8, 6)));
                 program.Get<ToolStripMenuItem>("fContextMenuPasteGrid").PerformClick();
                 Assert.Equal(8, Table(program, 8, 6));
-                Assert.Equal(8, FromDevice(program, DeviceCell(8, 6)));
+                Assert.Equal(8, program.FromDevice(DeviceCell(8, 6)));
             }
         }
 
-        [DeviceLinkTests.ShimFact]
+        [ShimFact]
         public void GridEditFormReplacesIncrementsAndSmoothsTheSelectedCells()
         {
             using (ProgramHarness program = new ProgramHarness(kDeviceWithTrims))
@@ -144,7 +127,7 @@ namespace TorvaRia.Tests
                 Field<TextBox>(editForm, "replaceTextBox").Text = "9";
                 Field<RadioButton>(editForm, "replaceButton").Checked = true;
                 Field<Button>(editForm, "cmdApply").PerformClick();
-                Assert.Equal(9, FromDevice(program, DeviceCell(6, 12)));
+                Assert.Equal(9, program.FromDevice(DeviceCell(6, 12)));
 
                 // Increment its top row by 2.
                 Select(grid, 4, 10, 4, 12);
@@ -152,7 +135,7 @@ namespace TorvaRia.Tests
                 Field<RadioButton>(editForm, "incButton").Checked = true;
                 Field<Button>(editForm, "cmdApply").PerformClick();
                 Assert.Equal(11, Table(program, 4, 11));
-                Assert.Equal(11, FromDevice(program, DeviceCell(4, 12)));
+                Assert.Equal(11, program.FromDevice(DeviceCell(4, 12)));
 
                 // Smooth the block's bottom right cell and its right neighbour only: each becomes
                 // the mean of its 3x3 neighbourhood (four 9s of 9 cells, then two), the rest keeps.
@@ -163,12 +146,12 @@ namespace TorvaRia.Tests
                 Assert.Equal(2, Table(program, 6, 13));
                 Assert.Equal(9, Table(program, 5, 12));
                 Assert.Equal(0, Table(program, 7, 12));
-                Assert.Equal(4, FromDevice(program, DeviceCell(6, 12)));
+                Assert.Equal(4, program.FromDevice(DeviceCell(6, 12)));
                 Assert.Equal("+4", grid.Cells[6, 12].Text);
             }
         }
 
-        [DeviceLinkTests.ShimFact]
+        [ShimFact]
         public void FuelTrimSlidersAndTheirTextBoxesReachTheDevice()
         {
             using (ProgramHarness program = new ProgramHarness(kDeviceWithTrims))
@@ -180,14 +163,14 @@ namespace TorvaRia.Tests
                 // The slider itself.
                 gear1.Value = -5;
                 Assert.Equal("-5", program.Get<TextBox>("txtFuel_Gear1").Text);
-                Assert.Equal(-5, (sbyte)FromDevice(program, "m.map1.fa_gear_adder[1]"));
+                Assert.Equal(-5, (sbyte)program.FromDevice("m.map1.fa_gear_adder[1]"));
 
                 // Typed text beyond the range, committed by leaving the box, stops at the maximum.
                 TextBox gear2 = program.Get<TextBox>("txtFuel_Gear2");
                 gear2.Text = "70";
                 Raise(gear2, "OnLeave", EventArgs.Empty);
                 Assert.Equal("63", gear2.Text);
-                Assert.Equal(63, FromDevice(program, "m.map1.fa_gear_adder[2]"));
+                Assert.Equal(63, program.FromDevice("m.map1.fa_gear_adder[2]"));
 
                 // Arrow keys in the rear cylinder's box, committed by Enter in the front one.
                 TextBox rear = program.Get<TextBox>("txtFuel_Rear");
@@ -197,8 +180,8 @@ namespace TorvaRia.Tests
                 TextBox front = program.Get<TextBox>("txtFuel_Front");
                 front.Text = "-3";
                 Raise(front, "OnKeyPress", new KeyPressEventArgs('\r'));
-                Assert.Equal(1, FromDevice(program, "m.map1.fa_cyl_adder[2]"));
-                Assert.Equal(-3, (sbyte)FromDevice(program, "m.map1.fa_cyl_adder[1]"));
+                Assert.Equal(1, program.FromDevice("m.map1.fa_cyl_adder[2]"));
+                Assert.Equal(-3, (sbyte)program.FromDevice("m.map1.fa_cyl_adder[1]"));
                 Assert.Equal(1, program.Get<AMap>("fMap").FuelTrimByCylinderTable.GetCellByIndex(0, 1));
             }
         }
@@ -206,7 +189,7 @@ namespace TorvaRia.Tests
         [Fact]
         public void OfflineGridEditAndSelectAllStayInTheMapAndMarkItChanged()
         {
-            using (ProgramHarness program = new ProgramHarness(null, DeviceType.PrileVan))
+            using (ProgramHarness program = new ProgramHarness())
             {
                 iGrid grid = ShownGrid(program);
                 Assert.False(program.Get<bool>("rbAlertMapChanged"));

@@ -1,11 +1,16 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
+using EvteRio.Windows.iGridLib;
 using Microsoft.Win32;
+using TorvaRia.controls;
 using TorvaRia.forms;
 using Xunit;
+using static TorvaRia.Tests.ProgramHarness;
 
 namespace TorvaRia.Tests
 {
@@ -37,14 +42,16 @@ namespace TorvaRia.Tests
                     Assert.NotNull(tip);
                     Assert.NotEqual(clsCulture.tip1, tip);
 
-                    OnDialog<frmSettings>(dialog =>
+                    using (OnDialog<frmSettings>(dialog =>
                     {
                         ComboBox languages = Field<ComboBox>(dialog, "cmbLanguage");
                         languages.SelectedIndex = languages.FindStringExact(clsCulture.languageEnglishDesc);
                         Field<CheckBox>(dialog, "chkHideToolTips").Checked = true;
                         Field<Button>(dialog, "btnApply").PerformClick();
-                    });
-                    settings.PerformClick();
+                    }))
+                    {
+                        settings.PerformClick();
+                    }
 
                     Assert.Equal("SETTINGS", settings.Text);
                     Assert.Equal("en-US", key.GetValue("UserCultureName"));
@@ -71,13 +78,15 @@ namespace TorvaRia.Tests
                     Button settings = program.Get<Button>("cmdTab_Settings");
                     Assert.True(program.WaitFor(() => "SETTINGS" == settings.Text), settings.Text);
 
-                    OnDialog<frmSettings>(dialog =>
+                    using (OnDialog<frmSettings>(dialog =>
                     {
                         ComboBox languages = Field<ComboBox>(dialog, "cmbLanguage");
                         languages.SelectedIndex = languages.FindStringExact(clsCulture.languageGermanDesc);
                         Field<Button>(dialog, "btnCancel").PerformClick();
-                    });
-                    settings.PerformClick();
+                    }))
+                    {
+                        settings.PerformClick();
+                    }
 
                     Assert.Equal("SETTINGS", settings.Text);
                     Assert.Null(key.GetValue("UserCultureName"));
@@ -97,31 +106,14 @@ namespace TorvaRia.Tests
         {
             program.Form.Close();
             program.Form.Dispose();
-            Registry.CurrentUser.CreateSubKey(ProgramHarness.kRegistryKey).DeleteValue("UserCultureName", false);
-            OnDialog(answer);
-            program.Form = new MainForm(false);
-            AComPort.OfflineMode = true;
-            typeof(ADdb).GetField("fOfflineDeviceType", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(program.Get<ADdb>("fDdb"), DeviceType.PrileVanTc);
-            program.Form.Show();
-        }
-
-        /// <summary>Answers the next modal dialog of type T once it is shown.</summary>
-        static void OnDialog<T>(Action<T> answer) where T : Form
-        {
-            Timer timer = new Timer();
-            timer.Interval = 100;
-            timer.Tick += (s, e) =>
+            Key().DeleteValue("UserCultureName", false);
+            using (OnDialog(answer))
             {
-                T dialog = null;
-                foreach (Form form in Application.OpenForms)
-                {
-                    if (form is T && form.Visible) dialog = (T)form;
-                }
-                if (null == dialog) return;
-                timer.Dispose();
-                answer(dialog);
-            };
-            timer.Start();
+                program.Form = new MainForm(false);
+            }
+            AComPort.OfflineMode = true;
+            typeof(ADdb).GetField("fOfflineDeviceType", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(program.Get<ADdb>("fDdb"), DeviceType.PrileVan);
+            program.Form.Show();
         }
 
         /// <summary>Moves the pointer onto a footer button and gives the text of the tip shown, or null.</summary>
@@ -137,22 +129,23 @@ namespace TorvaRia.Tests
             return null;
         }
 
-        static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
-        }
-
         #endregion
 
         #region Console
 
-        [DeviceLinkTests.ShimFact]
-        public void ConsoleCommandsReadAndWriteTheDevice()
+        [ShimFact]
+        public void ConsoleCommandsReadAndWriteTheDeviceBesideTheWindow()
         {
-            string output = RunConsole(3, new Dictionary<string, string[]> {
+            // A whole map in one write: 0, 1, ..., 59, 0, 1, ... from m.map2.fa[0][0] on.
+            string wholeMap = string.Join(",", Enumerable.Range(0, 37 * 13).Select(i => (i % 60).ToString())) + " m.map2.fa";
+            string output = RunConsole(new Dictionary<string, string[]> {
                     { "SymbolTableSynonyms.txt", new[] { "m.map1.fa  fuel" } },
                     { "consolejob.txt", new[] { "debug on", "-25 fuel[3][5]", "fuel[3][5]", "debug off", "\"Bench map\" m.map1.map_name", "m.map1.map_name" } } },
-                "list", "consolejob", "", "no.such.name");
+                // The window shows the written map once the rider's switch is on map 2: firmware
+                // cell [2][3] is grid row 12 - 3, column 2.
+                form => 2 == Field<GaugesMapGearFuel>(form, "gaugesMapGearFuel1").Gauge_Map
+                    && AIncModifier.InstFuelTrimByGear.ToString(29) == Field<iGrid>(form, "largeGrid").Cells[9, 2].Text,
+                "list", "consolejob", "", "no.such.name", wholeMap, "m.map2.fa[2][3]", "m.map2.fa[36][12]");
 
             Assert.Contains("\nm.map1.fa\n", output);
             Assert.Contains("Defining synonym fuel to mean m.map1.fa.", output);
@@ -163,12 +156,14 @@ namespace TorvaRia.Tests
             // The empty line ran the batch file again.
             Assert.Equal(2, output.Split(new[] { "m.map1.map_name: Bench map" }, StringSplitOptions.None).Length - 1);
             Assert.Contains("Error: The given key 'no.such.name' was not present in the dictionary.", output);
+            Assert.Contains("m.map2.fa[2][3]: 29\n", output);
+            Assert.Contains("m.map2.fa[36][12]: " + (480 % 60) + "\n", output);
         }
 
-        [Fact]
+        [ShimFact]
         public void BadConsoleCommandsAndSynonymLinesShowAnError()
         {
-            string output = RunConsole(null, new Dictionary<string, string[]> { { "SymbolTableSynonyms.txt", new[] { "m.map1.fa other", "lonely" } } },
+            string output = RunConsole(new Dictionary<string, string[]> { { "SymbolTableSynonyms.txt", new[] { "m.map1.fa other", "lonely" } } }, form => true,
                 "\"Longer than sixteen chars\" m.map1.map_name", "1,2 p.year", "5 m.map1.fa[37][0]", "5 m.map1.fa[1]", "other[0][0]", "m.map1.map_name \"\"");
 
             Assert.Contains("Error: String too long: required length 16 (Longer than sixteen chars).", output);
@@ -178,28 +173,31 @@ namespace TorvaRia.Tests
             // A bad line only stops the reading: the synonyms before it stay defined.
             Assert.Contains("Note: Failed to read optional synonym table file (Expected synonym definition as: \"originalname newname\".  Instead, found \"lonely\".).", output);
             Assert.Contains("other[0][0] / m.map1.fa[0][0]: ", output);
-            // A name followed by "" is read as a string, not taken for a batch file or a name.
-            Assert.Contains("m.map1.map_name: \"\"", output);
+            // A name followed by "" shows the text last read, not taken for a batch file or a name.
+            Assert.Contains("m.map1.map_name: \"MAP 1", output);
         }
 
         /// <summary>
-        /// Runs the console's input loop as Program.cs does for -c, beside the main window (offline
-        /// when deviceType is null), with the given files in the user folder; gives all it printed.
+        /// Starts the program with -c, as from the command line, on the stand-in device (its map
+        /// switch flips every 3 s), with the given files in the user folder; types the lines on
+        /// standard input and, once all have run and shown holds for the window, closes the window.
+        /// Gives all that the program printed.
         /// </summary>
-        static string RunConsole(int? deviceType, Dictionary<string, string[]> files, params string[] lines)
+        static string RunConsole(Dictionary<string, string[]> files, Func<MainForm, bool> shown, params string[] lines)
         {
             TextReader savedIn = Console.In;
             TextWriter savedOut = Console.Out;
             StringWriter output = new StringWriter();
-            using (ProgramHarness program = new ProgramHarness(deviceType))
+            ATyping typing = new ATyping(lines);
+            using (ProgramHarness bench = ProgramHarness.Bench())
             {
                 try
                 {
                     foreach (KeyValuePair<string, string[]> file in files) File.WriteAllLines(AUserFile.GetFullPath(file.Key), file.Value);
-                    APrilevanConsole.SetDdbRef(program.Get<ADdb>("fDdb"));
-                    Console.SetIn(new ALines(lines));
-                    Console.SetOut(output);
-                    Assert.Throws<EndOfStreamException>(() => APrilevanConsole.ShowStartupText(true));
+                    bench.Device(ProgramHarness.kLivePort, "--type 1 --map-seconds 3");
+                    Console.SetIn(typing);
+                    Console.SetOut(TextWriter.Synchronized(output));
+                    Assert.True(bench.Run(new[] { "-c" }, form => typing.Done && shown(form)), output.ToString());
                 }
                 finally
                 {
@@ -212,19 +210,30 @@ namespace TorvaRia.Tests
             return output.ToString().Replace("\r\n", "\n");
         }
 
-        /// <summary>Standard input that gives the lines, then ends the input loop.</summary>
-        class ALines : TextReader
+        /// <summary>
+        /// Standard input as a user types it: each line once the window has read the device and is
+        /// idle; after the last line, nothing more (Done).
+        /// </summary>
+        class ATyping : TextReader
         {
             Queue<string> fLines;
+            public volatile bool Done;
 
-            public ALines(string[] lines)
+            public ATyping(string[] lines)
             {
                 fLines = new Queue<string>(lines);
             }
 
             public override string ReadLine()
             {
-                if (0 == fLines.Count) throw new EndOfStreamException();
+                MainForm form;
+                while (null == (form = MainForm.Instance) || !form.IsHandleCreated || 0 == Field<int>(form, "fLastKnownNumberOfVersionChangesDetected")) Thread.Sleep(50);
+                if (0 == fLines.Count)
+                {
+                    Done = true;
+                    Thread.Sleep(Timeout.Infinite);
+                }
+                form.Invoke(new Action(() => { }));
                 return fLines.Dequeue();
             }
         }

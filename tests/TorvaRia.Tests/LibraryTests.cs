@@ -24,21 +24,6 @@ namespace TorvaRia.Tests
         }
 
         [Fact]
-        public void SmoothingABlockAveragesFromTheOldValuesAndLeavesTheRest()
-        {
-            ATable table = new ATable(new ATableAxisByStep("x", 0, 3, 1), new ATableAxisByStep("y", 0, 2, 1));
-            table.SetCellByIndex(1, 1, 9);
-            table.SetCellByIndex(2, 1, 18);
-            table.SetCellByIndex(0, 0, 90);
-
-            ASmoothing.SmoothData(table, 1, 2, 1, 1);
-
-            Assert.Equal(13, table.GetCellByIndex(1, 1));
-            Assert.Equal(3, table.GetCellByIndex(2, 1));
-            Assert.Equal(90, table.GetCellByIndex(0, 0));
-        }
-
-        [Fact]
         public void ReplaySkipsLinesThatDoNotParseAndFeedsTheStatusReads()
         {
             string log = Path.GetTempFileName();

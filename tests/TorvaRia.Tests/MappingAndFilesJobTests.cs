@@ -111,20 +111,12 @@ namespace TorvaRia.Tests
             Assert.True(program.WaitFor(() => ddb.NumberOfDeviceConnectsDetected == program.Get<int>("fLastKnownNumberOfVersionChangesDetected")));
         }
 
-        static int ReadFromDevice(ADdb ddb, string id)
-        {
-            int value;
-            ddb.ReadFromDevice(id);
-            ddb.ReadFromCache(id, out value);
-            return value;
-        }
-
         static string TempPath()
         {
             return Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".txt");
         }
 
-        [DeviceLinkTests.ShimFact]
+        [ShimFact]
         public void SelfMappingCollectsRetrievesAndAppliesOnTheDevice()
         {
             string targetsFile = AUserFile.GetFullPath("TargetAfrs");
@@ -140,7 +132,7 @@ namespace TorvaRia.Tests
                     WaitForFirstStatus(program, ddb);
                     program.Get<Button>("cmdTab_SelfMapping").PerformClick();
                     program.Get<Button>("btnSelfMap_Start").PerformClick();
-                    Assert.Equal(AfrMode.Collection, (AfrMode)ReadFromDevice(ddb, "p.afr_mode"));
+                    Assert.Equal(AfrMode.Collection, (AfrMode)program.FromDevice("p.afr_mode"));
                     Assert.True(program.WaitFor(() => 3 <= CountCells(map.AfrTempColorsTable, v => 0 != v), 20000), "no AFR collected");
                     program.Get<Button>("btnSelfMap_Stop").PerformClick();
                     program.Get<Button>("btnSelfMap_Retrieve").PerformClick();
@@ -163,16 +155,16 @@ namespace TorvaRia.Tests
 
                     // Apply, saving the map first; a second apply is cancelled at its warning.
                     string fa = map.GetSectionByMapSpecific(MapSpecific.FuelAddByTpsAndRpm) + "[" + (col + 1) + "][" + (row + 1) + "]";
-                    int before = ReadFromDevice(ddb, fa);
+                    int before = program.FromDevice(fa);
                     using (Dialogs dialogs = new Dialogs(Dialogs.Press("Save First"), Dialogs.File(mapCopy), Dialogs.Press("OK"), Dialogs.Press("Cancel")))
                     {
                         program.Get<Button>("btnSelfMap_Apply").PerformClick();
-                        Assert.Equal(before + fuelAdd, ReadFromDevice(ddb, fa));
+                        Assert.Equal(before + fuelAdd, program.FromDevice(fa));
                         program.Get<Button>("btnSelfMap_Apply").PerformClick();
                         Assert.True(dialogs.AllAnswered);
                         Assert.StartsWith("It looks like you have already applied", dialogs.Texts[3]);
                     }
-                    Assert.Equal(before + fuelAdd, ReadFromDevice(ddb, fa));
+                    Assert.Equal(before + fuelAdd, program.FromDevice(fa));
                     Assert.Equal("FuelAddByTpsAndRpm", File.ReadLines(mapCopy).First());
                     Assert.Equal(before.ToString(), File.ReadLines(mapCopy).ElementAt(1 + row).Split('\t')[col]);
                 }
@@ -205,7 +197,7 @@ namespace TorvaRia.Tests
             }
         }
 
-        [DeviceLinkTests.ShimFact]
+        [ShimFact]
         public void PageSavedClearedAndLoadedBackOnTheDevice()
         {
             string saved = TempPath();
@@ -222,21 +214,28 @@ namespace TorvaRia.Tests
                     program.Get<Button>("cmdTab_TC").PerformClick();
                     TypeIntoCell(grid, 11 - 2, 3 + 1, "5");
                     string tc = map.GetSectionByMapSpecific(MapSpecific.TcByTpsAndRpm) + "[4][3]";
-                    Assert.Equal(5, ReadFromDevice(ddb, tc));
-                    using (Dialogs dialogs = new Dialogs(Dialogs.File(saved), Dialogs.Press("OK"), Dialogs.File(saved), Dialogs.File(bad), Dialogs.Press("OK")))
+                    Assert.Equal(5, program.FromDevice(tc));
+                    string fa = map.GetSectionByMapSpecific(MapSpecific.FuelAddByTpsAndRpm) + "[4][3]";
+                    int fuelBefore = program.FromDevice(fa);
+                    using (Dialogs dialogs = new Dialogs(Dialogs.File(saved), Dialogs.Press("OK"), Dialogs.File(saved), Dialogs.File(bad), Dialogs.Press("OK"), Dialogs.File(saved), Dialogs.Press("OK")))
                     {
                         program.Get<Button>("btnFooterSave").PerformClick();
                         program.Get<Button>("btnFooterClear").PerformClick();
-                        Assert.Equal(0, ReadFromDevice(ddb, tc));
+                        Assert.Equal(0, program.FromDevice(tc));
                         Assert.Equal(AIncModifier.InstTcAdjust.ToString(0), grid.Cells[11 - 2, 3 + 1].Value);
                         program.Get<Button>("btnFooterLoad").PerformClick();
-                        Assert.Equal(5, ReadFromDevice(ddb, tc));
+                        Assert.Equal(5, program.FromDevice(tc));
                         Assert.Equal("5", grid.Cells[11 - 2, 3 + 1].Value);
+                        program.Get<Button>("btnFooterLoad").PerformClick();
+                        // The traction control page, of the same size, is refused on the fuel map tab.
+                        program.Get<Button>("cmdTab_FuelMap").PerformClick();
                         program.Get<Button>("btnFooterLoad").PerformClick();
                         Assert.True(dialogs.AllAnswered);
                         Assert.StartsWith("Unable to load", dialogs.Texts[4]);
+                        Assert.StartsWith("Unable to load", dialogs.Texts[6]);
                     }
-                    Assert.Equal(5, ReadFromDevice(ddb, tc));
+                    Assert.Equal(5, program.FromDevice(tc));
+                    Assert.Equal(fuelBefore, program.FromDevice(fa));
                     Assert.Equal("TcByTpsAndRpm", File.ReadLines(saved).First());
                 }
             }
@@ -247,16 +246,17 @@ namespace TorvaRia.Tests
             }
         }
 
-        [Fact]
-        public void EachTabSavesAndLoadsItsOwnPageDisconnected()
+        [ShimFact]
+        public void EachTabSavesAndLoadsItsOwnPage()
         {
             string fuel = TempPath();
             string quickShift = TempPath();
             try
             {
-                using (ProgramHarness program = new ProgramHarness(null, DeviceType.PrileVanQs))
+                using (ProgramHarness program = new ProgramHarness((int)DeviceType.PrileVanQs))
                 {
                     AMap map = program.Get<AMap>("fMap");
+                    WaitForFirstStatus(program, program.Get<ADdb>("fDdb"));
                     gTrackBar.gTrackBar gear1 = program.Get<gTrackBar.gTrackBar>("tbQS_Gear1");
                     using (Dialogs dialogs = new Dialogs(Dialogs.File(fuel), Dialogs.File(quickShift), Dialogs.Press("OK"), Dialogs.File(quickShift)))
                     {
@@ -272,6 +272,7 @@ namespace TorvaRia.Tests
                     }
                     Assert.Equal(60, gear1.Value);
                     Assert.Equal(60, map.CutTimeTable.GetCellByIndex(0, 0));
+                    Assert.Equal(60, program.DeviceBytes("m.map1.shift_delay")[1]);
                     Assert.Equal("FuelAddByTpsAndRpm", File.ReadLines(fuel).First());
                     Assert.Equal("CutTimeByUpFromGear", File.ReadLines(quickShift).First());
                 }

@@ -5,6 +5,7 @@ using EvteRio.Windows.iGridLib;
 using Microsoft.Win32;
 using TorvaRia.forms;
 using Xunit;
+using static TorvaRia.Tests.ProgramHarness;
 
 namespace TorvaRia.Tests
 {
@@ -28,16 +29,6 @@ namespace TorvaRia.Tests
             return program;
         }
 
-        /// <summary>Reads a section back from the device (or, offline, from the device image).</summary>
-        static byte[] DeviceBytes(ProgramHarness program, string section)
-        {
-            ADdb ddb = program.Get<ADdb>("fDdb");
-            ddb.ReadFromDevice(section);
-            byte[] bytes;
-            ddb.ReadFromCache(section, out bytes);
-            return bytes;
-        }
-
         /// <summary>Opens the program offline with that model and waits for its first status tick.</summary>
         static ProgramHarness Offline(DeviceType model)
         {
@@ -55,11 +46,6 @@ namespace TorvaRia.Tests
         static void Raise(Control control, string onEvent)
         {
             typeof(Control).GetMethod(onEvent, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
-        }
-
-        static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
         }
 
         /// <summary>
@@ -82,6 +68,32 @@ namespace TorvaRia.Tests
                             button.PerformClick();
                             return;
                         }
+                    }
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+
+        /// <summary>
+        /// Answers each gear-learn confirmation that opens with "don't show again" ticked and
+        /// Learn; the timer's Tag counts them.
+        /// </summary>
+        static Timer LearnAndDontAskAgain()
+        {
+            Timer timer = new Timer();
+            timer.Interval = 100;
+            timer.Tag = 0;
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form form in Application.OpenForms)
+                {
+                    if (form is AConfirmGearForm && form.Visible)
+                    {
+                        timer.Tag = (int)timer.Tag + 1;
+                        Field<CheckBox>(form, "fDontShowAgainCheckbox").Checked = true;
+                        Field<Button>(form, "fLearnButton").PerformClick();
+                        return;
                     }
                 }
             };
@@ -138,7 +150,7 @@ namespace TorvaRia.Tests
             grid.CurRow = grid.Rows[row + 1];
         }
 
-        [DeviceLinkTests.ShimFact]
+        [ShimFact]
         public void CutTimesAndShiftPointsTypedOrSlidReachTheDevice()
         {
             using (ProgramHarness program = Connect((int)DeviceType.Qs4Usb))
@@ -155,14 +167,14 @@ namespace TorvaRia.Tests
 
                 Assert.Equal("70", program.Get<TextBox>("txtQS_Gear3").Text);
                 // One-axis sections leave byte 0 unused: gear transition n is byte n.
-                byte[] cutTimes = DeviceBytes(program, "m.map1.shift_delay");
+                byte[] cutTimes = program.DeviceBytes("m.map1.shift_delay");
                 Assert.Equal(35, cutTimes[1]);
                 Assert.Equal(70, cutTimes[3]);
-                Assert.Equal(85, DeviceBytes(program, "m.map1.shift_point")[1]);
+                Assert.Equal(85, program.DeviceBytes("m.map1.shift_point")[1]);
             }
         }
 
-        [DeviceLinkTests.ShimFact]
+        [ShimFact]
         public void TcMapCutLevelTrimAndExpertModeReachTheDevice()
         {
             using (ProgramHarness program = Connect((int)DeviceType.PrileVanTc))
@@ -179,25 +191,25 @@ namespace TorvaRia.Tests
                 Assert.Equal("OFF", program.Get<TextBox>("txtTC_Gear2").Text);
                 // The switch label starts as OFF; the stand-in's switch sits at 0.
                 Assert.True(program.WaitFor(() => "0" == program.Get<Label>("lblTC_SwitchPos").Text));
-                Assert.Equal(7, DeviceBytes(program, "m.map1.tc")[25]);
-                Assert.Equal(4, DeviceBytes(program, "m.map1.tc_holdoff")[12]);
-                Assert.Equal(unchecked((byte)(int)TcTrimByGear.Off), DeviceBytes(program, "m.map1.tc_gear_adder")[2]);
-                Assert.Equal((byte)TcMode.Expert, DeviceBytes(program, "p.tc_mode")[0]);
+                Assert.Equal(7, program.DeviceBytes("m.map1.tc")[25]);
+                Assert.Equal(4, program.DeviceBytes("m.map1.tc_holdoff")[12]);
+                Assert.Equal(unchecked((byte)(int)TcTrimByGear.Off), program.DeviceBytes("m.map1.tc_gear_adder")[2]);
+                Assert.Equal((byte)TcMode.Expert, program.DeviceBytes("p.tc_mode")[0]);
             }
         }
 
-        [DeviceLinkTests.ShimFact]
+        [ShimFact]
         public void DiagnosticsShowsTheDeviceCalibratesTpsAndLearnsAndEditsGears()
         {
             RegistryKey key = Registry.CurrentUser.CreateSubKey(ProgramHarness.kRegistryKey);
             object savedConfirm = key.GetValue(kConfirmGear);
             key.SetValue(kConfirmGear, "1");
             string[] states = null, info = null, readClosed = null, readOpen = null;
-            string learned = null;
+            string[] learned = null;
             try
             {
                 using (ProgramHarness program = Connect((int)DeviceType.PrileVanTc))
-                using (Timer learn = Answer("Learn"))
+                using (Timer learn = LearnAndDontAskAgain())
                 using (Timer ok = Answer("OK"))
                 using (Timer steps = WhenOpen<frmDiagnostics>(diag =>
                 {
@@ -215,8 +227,10 @@ namespace TorvaRia.Tests
                     Field<TextBox>(diag, "txtDiag_TPS_Closed").Text = "0.49";
                     Field<TextBox>(diag, "txtDiag_TPS_Open").Text = "3.91";
                     Field<Button>(diag, "btnDiag_TPS_Save").PerformClick();
+                    // Learned once with "don't show again", the next learn asks no more.
                     Field<Button>(diag, "btnDiag_Gear_Learn2").PerformClick();
-                    learned = Field<Label>(diag, "lblDiag_Gear_Learn2").Text;
+                    Field<Button>(diag, "btnDiag_Gear_Learn4").PerformClick();
+                    learned = new string[] { Field<Label>(diag, "lblDiag_Gear_Learn2").Text, Field<Label>(diag, "lblDiag_Gear_Learn4").Text };
                     Raise(Field<Label>(diag, "lblDiag_Gear_Learn3"), "OnDoubleClick");
                     Field<TextBox>(diag, "txtDiag_Gear_Learn3").Text = "1500";
                     Field<Button>(diag, "btnClose").PerformClick();
@@ -232,11 +246,13 @@ namespace TorvaRia.Tests
                     Assert.Equal(readClosed[0], readClosed[1]);
                     Assert.Equal(readOpen[0], readOpen[1]);
                     // k1 = 10000 / (200 - 25) = 57, k2 = 25 * k1 = 1429.
-                    Assert.Equal(new byte[] { 0, 57 }, DeviceBytes(program, "p.tps_k1"));
-                    Assert.Equal(new byte[] { 1429 >> 8, 1429 & 0xFF }, DeviceBytes(program, "p.tps_k2"));
-                    byte[] gears = DeviceBytes(program, "p.gear_ratio_store");
-                    Assert.NotEqual("0", learned);
-                    Assert.Equal(learned, ((gears[4] << 8) + gears[5]).ToString());
+                    Assert.Equal(new byte[] { 0, 57 }, program.DeviceBytes("p.tps_k1"));
+                    Assert.Equal(new byte[] { 1429 >> 8, 1429 & 0xFF }, program.DeviceBytes("p.tps_k2"));
+                    byte[] gears = program.DeviceBytes("p.gear_ratio_store");
+                    Assert.Equal(1, learn.Tag);
+                    Assert.Equal("0", Key().GetValue(kConfirmGear));
+                    Assert.NotEqual("0", learned[0]);
+                    Assert.Equal(learned, new string[] { ((gears[4] << 8) + gears[5]).ToString(), ((gears[8] << 8) + gears[9]).ToString() });
                     Assert.Equal(1500, (gears[6] << 8) + gears[7]);
                 }
             }
@@ -259,21 +275,21 @@ namespace TorvaRia.Tests
                 Press(shiftRpm2, '\r');
 
                 Assert.Equal("18000", shiftRpm2.Text);
-                Assert.Equal(180, DeviceBytes(program, "m.map1.shift_point")[2]);
+                Assert.Equal(180, program.DeviceBytes("m.map1.shift_point")[2]);
             }
         }
 
-        [Fact]
+        [ShimFact]
         public void TrimTypedBelowItsRangeTurnsTheGearOffAndEscapeKeepsOff()
         {
-            using (ProgramHarness program = Offline(DeviceType.PrileVanTc))
+            using (ProgramHarness program = Connect((int)DeviceType.PrileVanTc))
             {
                 program.Get<Button>("cmdTab_TC").PerformClick();
                 TextBox trim3 = program.Get<TextBox>("txtTC_Gear3");
                 trim3.Text = "-8";
                 Raise(trim3, "OnLeave");
                 Assert.Equal("OFF", trim3.Text);
-                Assert.Equal(unchecked((byte)(int)TcTrimByGear.Off), DeviceBytes(program, "m.map1.tc_gear_adder")[3]);
+                Assert.Equal(unchecked((byte)(int)TcTrimByGear.Off), program.DeviceBytes("m.map1.tc_gear_adder")[3]);
 
                 trim3.Text = "3";
                 Press(trim3, (char)Keys.Escape);
@@ -281,7 +297,7 @@ namespace TorvaRia.Tests
             }
         }
 
-        [DeviceLinkTests.ShimFact]
+        [ShimFact]
         public void CancelledConfirmationsLeaveTheDeviceAsItWas()
         {
             RegistryKey key = Registry.CurrentUser.CreateSubKey(ProgramHarness.kRegistryKey);
@@ -305,12 +321,12 @@ namespace TorvaRia.Tests
                     program.Get<Button>("cmdTab_Diagnostics").PerformClick();
                     Rethrow(steps);
 
-                    Assert.Equal((byte)TcMode.Default, DeviceBytes(program, "p.tc_mode")[0]);
-                    byte[] gears = DeviceBytes(program, "p.gear_ratio_store");
+                    Assert.Equal((byte)TcMode.Default, program.DeviceBytes("p.tc_mode")[0]);
+                    byte[] gears = program.DeviceBytes("p.gear_ratio_store");
                     Assert.Equal(0, (gears[8] << 8) + gears[9]);
                     // The stand-in's factory calibration, k1 50 and k2 1000.
-                    Assert.Equal(new byte[] { 0, 50 }, DeviceBytes(program, "p.tps_k1"));
-                    Assert.Equal(new byte[] { 1000 >> 8, 1000 & 0xFF }, DeviceBytes(program, "p.tps_k2"));
+                    Assert.Equal(new byte[] { 0, 50 }, program.DeviceBytes("p.tps_k1"));
+                    Assert.Equal(new byte[] { 1000 >> 8, 1000 & 0xFF }, program.DeviceBytes("p.tps_k2"));
                 }
             }
             finally

@@ -28,9 +28,9 @@ namespace TorvaRia.forms
 
         private void frmSettings_Load(object sender, EventArgs e)
         {
-            Text                 = appCulture.Translate("Settings");
-            btnApply.Text        = appCulture.Translate("Apply").ToUpper();
-            btnCancel.Text       = appCulture.Translate("Cancel").ToUpper();
+            Text = appCulture.Translate("Settings");
+            btnApply.Text = appCulture.Translate("Apply").ToUpper();
+            btnCancel.Text = appCulture.Translate("Cancel").ToUpper();
 
             // A stored name that is not in the list shows English, as GetCultureDescFromID does.
             cmbLanguage.SelectedIndex = Math.Max(0, Array.IndexOf(frmLanguage.kLanguageIds, appCulture.UserCultureName));
