@@ -140,7 +140,7 @@ namespace TorvaRia.Tests
         }
 
         /// <summary>The repository's root, found from the test assembly's folder.</summary>
-        public static string RepoDir()
+        static string RepoDir()
         {
             string dir = AppDomain.CurrentDomain.BaseDirectory;
             while (!File.Exists(Path.Combine(dir, "stubs/device/device.py"))) dir = Path.GetDirectoryName(dir.TrimEnd('/'));

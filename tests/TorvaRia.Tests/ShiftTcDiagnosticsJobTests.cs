@@ -29,14 +29,6 @@ namespace TorvaRia.Tests
             return program;
         }
 
-        /// <summary>Opens the program offline with that model and waits for its first status tick.</summary>
-        static ProgramHarness Offline(DeviceType model)
-        {
-            ProgramHarness program = new ProgramHarness(null, model);
-            Assert.True(program.WaitFor(() => program.Form.Text.Contains("(Offline Mode)")));
-            return program;
-        }
-
         static void Press(Control control, char key)
         {
             typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { new KeyPressEventArgs(key) });
@@ -267,8 +259,10 @@ namespace TorvaRia.Tests
         [Fact]
         public void TypedShiftRpmIsClampedToTheSliderAndStoredInHundreds()
         {
-            using (ProgramHarness program = Offline(DeviceType.Qs4Usb))
+            using (ProgramHarness program = new ProgramHarness(null, DeviceType.Qs4Usb))
             {
+                // The first status tick of the offline window.
+                Assert.True(program.WaitFor(() => program.Form.Text.Contains("(Offline Mode)")));
                 program.Get<Button>("cmdTab_QS").PerformClick();
                 TextBox shiftRpm2 = program.Get<TextBox>("txtQS_RPM2");
                 shiftRpm2.Text = "20000";
