@@ -701,12 +701,12 @@ namespace TorvaRia
             {
                 // Stops the cursor at the last column, and at column 1 so it never enters the
                 // label column 0.
-                e.Handled = ((grid.Cols.Count - 1) == grid.CurCell.ColIndex);
+                e.Handled = (null != grid.CurCell && (grid.Cols.Count - 1) == grid.CurCell.ColIndex);
                 e.SuppressKeyPress = e.Handled;
             }
             else if (Keys.Left == e.KeyCode)
             {
-                e.Handled = (1 == grid.CurCell.ColIndex);
+                e.Handled = (null != grid.CurCell && 1 == grid.CurCell.ColIndex);
                 e.SuppressKeyPress = e.Handled;
             }
         }
@@ -844,9 +844,10 @@ namespace TorvaRia
             if (iDeviceType == (int)DeviceType.UNKNOWN)
             {
                 MessageBox.Show("Device not recognized!\nProgram will close.", "Invalid device", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                // Close() does not return from this method, so the timers and the setup below
-                // still run.
+                // Close() does not return from this method, so return here to skip the timers
+                // and the setup below.
                 Close();
+                return;
             }
 
             statusUpdateTimer.Enabled = true;
