@@ -80,7 +80,7 @@ namespace TorvaRia {
 				int GridWidth;
 				// Cols[1] and Rows[1] are read further down, so the gauge setup in this branch
 				// needs at least two columns and two rows.
-				if (largeGrid.Cols.Count > 0 && largeGrid.Rows.Count > 0) {
+				if (largeGrid.Cols.Count > 1 && largeGrid.Rows.Count > 1) {
 					// When an even split would make columns narrower than 30 px, the label column
 					// is pinned at 30 and the rest share what is left. Example: a grid 600 wide
 					// with 21 columns gives 28, so column 0 is 30 and columns 1 to 20 get (600 -
