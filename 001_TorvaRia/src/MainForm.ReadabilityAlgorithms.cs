@@ -26,7 +26,7 @@ namespace TorvaRia
         {
           for (int c = 0; c < smallGrid.Cols.Count; c++)
           {
-            if (largeGrid.Rows.Count > 0)
+            if (largeGrid.Rows.Count > 1)
             {
               // Height
               smallGrid.Rows[r].Height = largeGrid.Rows[1].Height;
