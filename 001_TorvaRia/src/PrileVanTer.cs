@@ -680,7 +680,6 @@ namespace TorvaRia
 		if (fGraphicals[kCircularGauges].Visible) {
 			RenderCircularGauges(e.Graphics);
 		}
-		RenderCircularGauges(e.Graphics);
 
 		if (IsMainTab() || IsMappingTab()) {
 			RenderLinearGaugeTicks( e.Graphics);
