@@ -302,11 +302,11 @@ namespace TorvaRia
             }
 
             //' all code is in English, must instantiate on English.
-            if (fUserCultureName != CultureEnglishUS)
+            if (System.Threading.Thread.CurrentThread.CurrentCulture.Name != CultureEnglishUS)
             {
                 // Only CurrentCulture is forced to en-US, so number, date and decimal formatting
-                // follow English rules whatever language is chosen. When the chosen name is
-                // exactly "en-US", the thread culture is left as it was found.
+                // follow English rules whatever language is chosen. When the thread culture is
+                // already "en-US", it is left as it was found.
                 System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo(CultureEnglishUS);
             }
 
