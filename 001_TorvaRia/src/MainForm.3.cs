@@ -542,7 +542,11 @@ namespace TorvaRia
                     fDdb.ReadFromCache("d.tps_adc", out fTpsAdcOpen);
                     break;
                 case kButtonCaptureCalibrateTps:
-                    if(DialogResult.OK == MessageBox.Show("TPS Calibration is pre-programmed.  Are you sure you want to change it now?", "TPS Calibration", MessageBoxButtons.OKCancel, MessageBoxIcon.Warning))
+                    if (fTpsAdcOpen == fTpsAdcClosed)
+                    {
+                        MessageBox.Show("Throttle Open and Closed sensor values should not be equal. TPS calibration aborted!", "TPS Calibration", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    }
+                    else if(DialogResult.OK == MessageBox.Show("TPS Calibration is pre-programmed.  Are you sure you want to change it now?", "TPS Calibration", MessageBoxButtons.OKCancel, MessageBoxIcon.Warning))
                     {
                         // The scale is 10000 over the captured ADC span, and the offset is the
                         // closed reading scaled the same way. For example, closed 100 and open 900

@@ -641,6 +641,13 @@ namespace TorvaRia.forms
                 return;
             }
 
+            if (fTpsAdcOpen == fTpsAdcClosed)
+            {
+                MessageBox.Show(fGaugeCulture.TranslateMessageBox("Throttle Open and Closed sensor values should not be equal. TPS calibration aborted!").ToString(), 
+                    fGaugeCulture.TranslateMessageBox("Calibration").ToString(), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+
             // Confirm changes
             if (DialogResult.OK == MessageBox.Show(fGaugeCulture.TranslateMessageBox("TPS Calibration is pre-programmed.  Are you sure you want to change it now?").ToString(), 
                 fGaugeCulture.TranslateMessageBox("Calibration").ToString(), MessageBoxButtons.OKCancel, MessageBoxIcon.Warning))
