@@ -407,8 +407,8 @@ namespace TorvaRia {
 		}
 
 		/// <summary>
-		/// Sends the command followed by a 2-byte checksum, then reads a 2-byte reply. success only
-		/// reflects that two bytes arrived.
+		/// Sends the command followed by a 2-byte checksum, then reads a 2-byte reply. success
+		/// reflects that two bytes arrived and that they match the sent checksum.
 		/// </summary>
 		public void Write(byte[] writeCmd, string context, out bool success) {
 			EnsurePortOpen();
@@ -423,6 +423,9 @@ namespace TorvaRia {
 			checkSumBytes = new byte[checkSumBytes.Length];
 			success = Read(checkSumBytes.Length, checkSumBytes, context);
 			int checkSumExpected = ADdb.ReadInt16FromBytes(checkSumBytes, 0);
+			if (checkSumExpected != checkSum) {
+				success = false;
+			}
 		}
 
 		private void EnsurePortOpen()
