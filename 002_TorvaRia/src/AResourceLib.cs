@@ -32,7 +32,8 @@ namespace TorvaRia
                     {
                         found = true;
                         using (Stream inStream = Assembly.GetEntryAssembly().GetManifestResourceStream(resourceName))
-                            fCache[pathUnderAssembly] = new Bitmap(inStream);
+                        using (Bitmap streamBmp = new Bitmap(inStream))
+                            fCache[pathUnderAssembly] = new Bitmap(streamBmp);
 
                         break;
                     }
