@@ -171,9 +171,9 @@ namespace TorvaRia
 
         public override int ResolveIndex(int value)
         {
-            // The value must be on the grid counted from max. This matches the index formula only
-            // when (max-min) is a multiple of step. A step of 0 throws DivideByZeroException.
-            if (fMin > value || fMax < value || 0 != (fMax - value) % fStep)
+            // The value must be on the grid counted from min, matching the index formula.
+            // A step of 0 throws DivideByZeroException.
+            if (fMin > value || fMax < value || 0 != (value - fMin) % fStep)
             {
                 throw new Exception(string.Format("Illegal value on {0} axis: \"{1}\".", this.Name, value));
             }
