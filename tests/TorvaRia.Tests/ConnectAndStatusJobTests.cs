@@ -106,7 +106,7 @@ namespace TorvaRia.Tests
         }
 
         [ShimFact]
-        public void ConnectDialogExitEndsTheProgram()
+        public void ConnectDialogExitOrAnUnknownDeviceEndsTheProgram()
         {
             using (ProgramHarness bench = ProgramHarness.Bench())
             {
@@ -117,6 +117,22 @@ namespace TorvaRia.Tests
                 }
                 Assert.True(bench.Form.IsDisposed);
                 Assert.Empty(Application.OpenForms);
+            }
+            // A device of no known type: its message, then the window closes without setting up.
+            using (ProgramHarness bench = ProgramHarness.Bench())
+            {
+                bench.Device(kLivePort, "--type 255");
+                string caption = null;
+                using (OnDialog<Form>(box =>
+                {
+                    caption = box.Text;
+                    ((Button)Find(box, c => c is Button)).PerformClick();
+                }))
+                {
+                    bench.Show(kLivePort, false);
+                }
+                Assert.Equal("Invalid device", caption);
+                Assert.True(bench.Form.IsDisposed);
             }
         }
 
