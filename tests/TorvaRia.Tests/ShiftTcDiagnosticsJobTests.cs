@@ -198,6 +198,7 @@ namespace TorvaRia.Tests
             key.SetValue(kConfirmGear, "1");
             string[] states = null, info = null, readClosed = null, readOpen = null;
             string[] learned = null;
+            byte[] k1AfterEqualVolts = null;
             try
             {
                 using (ProgramHarness program = Connect((int)DeviceType.PrileVanTc))
@@ -215,6 +216,11 @@ namespace TorvaRia.Tests
                     Field<Button>(diag, "btnDiag_TPS_Open").PerformClick();
                     program.Get<ADdb>("fDdb").ReadFromCache("d.tps_adc", out adc);
                     readOpen = new string[] { (adc * 0.01953).ToString("0.00"), Field<TextBox>(diag, "txtDiag_TPS_Open").Text };
+                    // Equal volts would divide by zero: refused, the stored calibration stays.
+                    Field<TextBox>(diag, "txtDiag_TPS_Closed").Text = "0.49";
+                    Field<TextBox>(diag, "txtDiag_TPS_Open").Text = "0.49";
+                    Field<Button>(diag, "btnDiag_TPS_Save").PerformClick();
+                    k1AfterEqualVolts = program.DeviceBytes("p.tps_k1");
                     // Typed volts: 0.49 V is 25 counts, 3.91 V is 200.
                     Field<TextBox>(diag, "txtDiag_TPS_Closed").Text = "0.49";
                     Field<TextBox>(diag, "txtDiag_TPS_Open").Text = "3.91";
@@ -237,6 +243,7 @@ namespace TorvaRia.Tests
                     Assert.Contains("V1.23", info[2]);
                     Assert.Equal(readClosed[0], readClosed[1]);
                     Assert.Equal(readOpen[0], readOpen[1]);
+                    Assert.Equal(new byte[] { 0, 50 }, k1AfterEqualVolts);
                     // k1 = 10000 / (200 - 25) = 57, k2 = 25 * k1 = 1429.
                     Assert.Equal(new byte[] { 0, 57 }, program.DeviceBytes("p.tps_k1"));
                     Assert.Equal(new byte[] { 1429 >> 8, 1429 & 0xFF }, program.DeviceBytes("p.tps_k2"));
