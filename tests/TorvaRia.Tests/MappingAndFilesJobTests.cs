@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -122,6 +123,9 @@ namespace TorvaRia.Tests
             string targetsFile = AUserFile.GetFullPath("TargetAfrs");
             string savedTargets = File.Exists(targetsFile) ? File.ReadAllText(targetsFile) : null;
             string mapCopy = TempPath();
+            // On a machine with German number rules; the program keeps to English ones.
+            CultureInfo machineCulture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
             try
             {
                 using (ProgramHarness program = new ProgramHarness(3))
@@ -171,6 +175,7 @@ namespace TorvaRia.Tests
             }
             finally
             {
+                CultureInfo.CurrentCulture = machineCulture;
                 if (null != savedTargets) File.WriteAllText(targetsFile, savedTargets);
                 File.Delete(mapCopy);
             }
