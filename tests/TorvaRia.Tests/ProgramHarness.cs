@@ -214,10 +214,10 @@ namespace TorvaRia.Tests
         }
 
         /// <summary>
-        /// Acts once on the first visible form of type T other than the main window as soon as it
-        /// is open (the dialogs are modal, so this runs from a timer inside their loop). Should the
-        /// form still be open 10 s later, it is closed, so a broken dialog fails its test instead
-        /// of hanging it.
+        /// Acts once on the first visible modal form of type T other than the main window as soon
+        /// as it is open (this runs from a timer inside the dialog's loop); a tool window such as
+        /// the grid's edit form is passed over. Should the form still be open 10 s later, it is
+        /// closed, so a broken dialog fails its test instead of hanging it.
         /// </summary>
         public static System.Windows.Forms.Timer OnDialog<T>(Action<T> act) where T : Form
         {
@@ -234,7 +234,7 @@ namespace TorvaRia.Tests
                 }
                 foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
                 {
-                    if (form is T && !(form is MainForm) && form.Visible)
+                    if (form is T && !(form is MainForm) && form.Visible && form.Modal)
                     {
                         acted = (T)form;
                         since.Start();
