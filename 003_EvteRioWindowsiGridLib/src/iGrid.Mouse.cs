@@ -18,7 +18,7 @@ namespace EvteRio.Windows.iGridLib
         {
             add
             {
-                iGCurCellChangeRequestEventHandler current = this.cz;
+                iGCurCellChangeRequestEventHandler current = this.fCurCellChangeRequest;
                 iGCurCellChangeRequestEventHandler original;
                 do
                 {
@@ -27,13 +27,13 @@ namespace EvteRio.Windows.iGridLib
                     // CompareExchange stores the combined delegate only if the field still holds
                     // the original. It returns whatever value it found there, which the loop
                     // condition compares with the original.
-                    current = Interlocked.CompareExchange<iGCurCellChangeRequestEventHandler>(ref this.cz, combined, original);
+                    current = Interlocked.CompareExchange<iGCurCellChangeRequestEventHandler>(ref this.fCurCellChangeRequest, combined, original);
                 }
                 while ((object)current != (object)original);
             }
             remove
             {
-                iGCurCellChangeRequestEventHandler current = this.cz;
+                iGCurCellChangeRequestEventHandler current = this.fCurCellChangeRequest;
                 iGCurCellChangeRequestEventHandler original;
                 do
                 {
@@ -41,7 +41,7 @@ namespace EvteRio.Windows.iGridLib
                     // Removing a handler that was never added leaves the delegate unchanged.
                     // Removing the last handler leaves the field null.
                     iGCurCellChangeRequestEventHandler remaining = (iGCurCellChangeRequestEventHandler)Delegate.Remove(original, value);
-                    current = Interlocked.CompareExchange<iGCurCellChangeRequestEventHandler>(ref this.cz, remaining, original);
+                    current = Interlocked.CompareExchange<iGCurCellChangeRequestEventHandler>(ref this.fCurCellChangeRequest, remaining, original);
                 }
                 while ((object)current != (object)original);
             }
@@ -52,25 +52,25 @@ namespace EvteRio.Windows.iGridLib
         {
             add
             {
-                EventHandler current = this.da;
+                EventHandler current = this.fCurRowChanged;
                 EventHandler original;
                 do
                 {
                     original = current;
                     EventHandler combined = (EventHandler)Delegate.Combine(original, value);
-                    current = Interlocked.CompareExchange<EventHandler>(ref this.da, combined, original);
+                    current = Interlocked.CompareExchange<EventHandler>(ref this.fCurRowChanged, combined, original);
                 }
                 while ((object)current != (object)original);
             }
             remove
             {
-                EventHandler current = this.da;
+                EventHandler current = this.fCurRowChanged;
                 EventHandler original;
                 do
                 {
                     original = current;
                     EventHandler remaining = (EventHandler)Delegate.Remove(original, value);
-                    current = Interlocked.CompareExchange<EventHandler>(ref this.da, remaining, original);
+                    current = Interlocked.CompareExchange<EventHandler>(ref this.fCurRowChanged, remaining, original);
                 }
                 while ((object)current != (object)original);
             }
@@ -81,25 +81,25 @@ namespace EvteRio.Windows.iGridLib
         {
             add
             {
-                iGCurRowChangeRequestEventHandler current = this.db;
+                iGCurRowChangeRequestEventHandler current = this.fCurRowChangeRequest;
                 iGCurRowChangeRequestEventHandler original;
                 do
                 {
                     original = current;
                     iGCurRowChangeRequestEventHandler combined = (iGCurRowChangeRequestEventHandler)Delegate.Combine(original, value);
-                    current = Interlocked.CompareExchange<iGCurRowChangeRequestEventHandler>(ref this.db, combined, original);
+                    current = Interlocked.CompareExchange<iGCurRowChangeRequestEventHandler>(ref this.fCurRowChangeRequest, combined, original);
                 }
                 while ((object)current != (object)original);
             }
             remove
             {
-                iGCurRowChangeRequestEventHandler current = this.db;
+                iGCurRowChangeRequestEventHandler current = this.fCurRowChangeRequest;
                 iGCurRowChangeRequestEventHandler original;
                 do
                 {
                     original = current;
                     iGCurRowChangeRequestEventHandler remaining = (iGCurRowChangeRequestEventHandler)Delegate.Remove(original, value);
-                    current = Interlocked.CompareExchange<iGCurRowChangeRequestEventHandler>(ref this.db, remaining, original);
+                    current = Interlocked.CompareExchange<iGCurRowChangeRequestEventHandler>(ref this.fCurRowChangeRequest, remaining, original);
                 }
                 while ((object)current != (object)original);
             }
@@ -110,25 +110,25 @@ namespace EvteRio.Windows.iGridLib
         {
             add
             {
-                EventHandler current = this.dc;
+                EventHandler current = this.fSelectionChanged;
                 EventHandler original;
                 do
                 {
                     original = current;
                     EventHandler combined = (EventHandler)Delegate.Combine(original, value);
-                    current = Interlocked.CompareExchange<EventHandler>(ref this.dc, combined, original);
+                    current = Interlocked.CompareExchange<EventHandler>(ref this.fSelectionChanged, combined, original);
                 }
                 while ((object)current != (object)original);
             }
             remove
             {
-                EventHandler current = this.dc;
+                EventHandler current = this.fSelectionChanged;
                 EventHandler original;
                 do
                 {
                     original = current;
                     EventHandler remaining = (EventHandler)Delegate.Remove(original, value);
-                    current = Interlocked.CompareExchange<EventHandler>(ref this.dc, remaining, original);
+                    current = Interlocked.CompareExchange<EventHandler>(ref this.fSelectionChanged, remaining, original);
                 }
                 while ((object)current != (object)original);
             }
