@@ -101,10 +101,10 @@ namespace TorvaRia
 
             if(!allowPaste)
             {
-                String MsgBsx = xCulture.TranslateMessageBox("Unable to paste data into grid.  This program requires an exact match to grid size and headings to allow data to be pasted, as a safeguard against misalignment.").ToString();
+                String message = xCulture.TranslateMessageBox("Unable to paste data into grid.  This program requires an exact match to grid size and headings to allow data to be pasted, as a safeguard against misalignment.").ToString();
                 if(xCulture.UserCultureName == "en-US")
-                    MsgBsx += "\n\nFurther details: " + allowPasteMessage;
-                MessageBox.Show(MsgBsx, 
+                    message += "\n\nFurther details: " + allowPasteMessage;
+                MessageBox.Show(message, 
                     xCulture.TranslateMessageBox("Paste Error").ToString(),
                     MessageBoxButtons.OK,
                     MessageBoxIcon.Error);
@@ -550,13 +550,13 @@ namespace TorvaRia
                     {
                         // The scale is 10000 over the captured ADC span, and the offset is the
                         // closed reading scaled the same way. For example, closed 100 and open 900
-                        // give a = 12.5, written as 13, and b = 1250. Math.Ceiling rounds both up
-                        // before the int cast. The last captured min and max values are used,
-                        // whenever they were taken.
-                        double a = (10000.0 / (fTpsAdcOpen - fTpsAdcClosed));
-                        double b = (10000.0 * fTpsAdcClosed / (fTpsAdcOpen - fTpsAdcClosed));
-                        fDdb.WriteToDevice((int)Math.Ceiling(a), "p.tps_k1");
-                        fDdb.WriteToDevice((int)Math.Ceiling(b), "p.tps_k2");
+                        // give tpsSlope = 12.5, written as 13, and tpsOffset = 1250. Math.Ceiling
+                        // rounds both up before the int cast. The last captured min and max values
+                        // are used, whenever they were taken.
+                        double tpsSlope = (10000.0 / (fTpsAdcOpen - fTpsAdcClosed));
+                        double tpsOffset = (10000.0 * fTpsAdcClosed / (fTpsAdcOpen - fTpsAdcClosed));
+                        fDdb.WriteToDevice((int)Math.Ceiling(tpsSlope), "p.tps_k1");
+                        fDdb.WriteToDevice((int)Math.Ceiling(tpsOffset), "p.tps_k2");
                     }
                     break;
                 default:

@@ -520,9 +520,9 @@ namespace TorvaRia
 
         private void RefreshBrandingOrModel()
         {
-            bool bYosh = (kBrandSolrirex == fCurrentBrandId);
-            int iTabX = bYosh ? 221 : 8;
-            int iTabY = bYosh ? 197 : 15;
+            bool bIsQualeza = (kBrandSolrirex == fCurrentBrandId);
+            int iTabX = bIsQualeza ? 221 : 8;
+            int iTabY = bIsQualeza ? 197 : 15;
 
             foreach (string tabId in GetTabIds())
             {

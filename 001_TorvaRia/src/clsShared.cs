@@ -416,19 +416,19 @@ namespace TorvaRia
 
 		public void rbSpinButtonKeyUp(TextBox txtBox, gTrackBar.gTrackBar tBox, KeyEventArgs e)
 		{
-			int suffixS = 0;
+			int direction = 0;
             // PgDn (Keys.Next) lowers and PgUp raises the value, by the same ChangeSmall step as
             // the arrow keys.
             if (Keys.Next == e.KeyCode || Keys.Prior == e.KeyCode)  //PgUp/PgDn - change by ChangeSmall
             {
-                suffixS = (Keys.Next == e.KeyCode ? -1 : 1);
-                tBox.Value += (tBox.ChangeSmall * suffixS);
+                direction = (Keys.Next == e.KeyCode ? -1 : 1);
+                tBox.Value += (tBox.ChangeSmall * direction);
                 txtBox.Select(0, txtBox.TextLength);
             }
             else if (Keys.Down == e.KeyCode || Keys.Up == e.KeyCode) //Up/Down - change by ChangeSmall
 			{
-                suffixS = (Keys.Down == e.KeyCode ? -1 : 1);
-                tBox.Value += (tBox.ChangeSmall * suffixS); 
+                direction = (Keys.Down == e.KeyCode ? -1 : 1);
+                tBox.Value += (tBox.ChangeSmall * direction); 
 				txtBox.Select(0, txtBox.TextLength);
 			}
             else if (Keys.Right == e.KeyCode) //Right

@@ -89,19 +89,19 @@ namespace TorvaRia
                             {
                                 throw new Exception("Expected synonym definition as: \"originalname newname\".  Instead, found \"" + line + "\".");
                             }
-                            var iOne = elements[0];
-                            var iAnother = elements[1];
+                            var originalName = elements[0];
+                            var synonym = elements[1];
                             // The new name is the key, so defining the same new name twice keeps
                             // the first definition. One original name may still have several
                             // synonyms.
-                            if (fSynonyms.ContainsKey(iAnother))
+                            if (fSynonyms.ContainsKey(synonym))
                             {
-                                Console.WriteLine(string.Format("ERROR -- duplicate synonym definition for {0}.", iAnother));
+                                Console.WriteLine(string.Format("ERROR -- duplicate synonym definition for {0}.", synonym));
                             }
                             else
                             {
-                                Console.WriteLine(string.Format("Defining synonym {0} to mean {1}.", iAnother, iOne));
-                                fSynonyms.Add(iAnother, iOne);
+                                Console.WriteLine(string.Format("Defining synonym {0} to mean {1}.", synonym, originalName));
+                                fSynonyms.Add(synonym, originalName);
                             }
                         }
                     }
@@ -221,19 +221,19 @@ namespace TorvaRia
                 // variable hides that variable's read.
                 if ( ! IsExistingCmdFile(nextCmd))
                 {
-                    string w0 = nextCmd;
-                    string w = GetSect(w0);
-                    sDdb.ReadFromDevice(w);
-                    sDdb.ReadFromCache(w, out string result);
+                    string typedName = nextCmd;
+                    string section = GetSect(typedName);
+                    sDdb.ReadFromDevice(section);
+                    sDdb.ReadFromCache(section, out string result);
                     // When a synonym was used, both the typed name and the resolved name are
                     // shown.
-                    if (w != w0)
+                    if (section != typedName)
                     {
-                        Console.WriteLine("{0} / {1}: {2}", w0, w, result);
+                        Console.WriteLine("{0} / {1}: {2}", typedName, section, result);
                     }
                     else
                     {
-                        Console.WriteLine("{0}: {1}", w, result);
+                        Console.WriteLine("{0}: {1}", section, result);
                     }
                 }
             }

@@ -879,15 +879,15 @@ namespace TorvaRia.forms
             // into 0.
             if ( xShared.IsNumeric( sValue ) == true )
             {
-                int iConnect = Convert.ToInt32(sValue);
+                int iStoreRatio = Convert.ToInt32(sValue);
 
                 // Make sure value is between max and min allowed
-                if (iConnect > fGearMax)
-                    iConnect = fGearMax;
-                if (iConnect < fGearMin)
-                    iConnect = fGearMin;
+                if (iStoreRatio > fGearMax)
+                    iStoreRatio = fGearMax;
+                if (iStoreRatio < fGearMin)
+                    iStoreRatio = fGearMin;
                 // Set store ratio for gear num
-                fMap.SetGearStoreRatio(iGear, iConnect);
+                fMap.SetGearStoreRatio(iGear, iStoreRatio);
                 // Refresh store ratios
                 rbRefreshGearCalib();
             }
