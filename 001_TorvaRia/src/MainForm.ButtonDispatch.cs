@@ -400,22 +400,22 @@ namespace TorvaRia
 
         private void ButtonClicked(ADisplayable instance)
         {
-            string spinButtonControlId = null;
+            string buttonControlId = null;
             // Reverse lookup of the control id from the instance. The instance must be registered
             // in fGraphicals or this throws.
             foreach(string key in fGraphicals.Keys)
             {
                 if(instance == fGraphicals[key])
                 {
-                    spinButtonControlId = key;
+                    buttonControlId = key;
                     break;
                 }
             }
-            if(null == spinButtonControlId)
+            if(null == buttonControlId)
             {
                 throw new Exception(string.Format("Button corresponding to {0} not found.", instance.ToString()));
             }
-            switch(spinButtonControlId)
+            switch(buttonControlId)
             {
                 // Both diagnostics tab graphics open the same tab.
                 case kTabDiagnosticsNormal:
@@ -489,10 +489,10 @@ namespace TorvaRia
                     fMap.AfrMode = AfrMode.RetrieveMeasuredResults;
                     break;
                 case kButtonApplyAll:
-                    // forceApply is true only when a warning was needed and the user declined it.
+                    // reapplyDeclined is true only when a warning was needed and the user declined it.
                     // In that case nothing is applied.
-                    bool forceApply = (fMap.NeedsWarningBeforeApply && (DialogResult.OK != MessageBox.Show("It looks like you have already applied these fuel adds.  Are you sure you want to apply them again?", "Re-Apply?", MessageBoxButtons.OKCancel, MessageBoxIcon.Error)));
-                    if(!forceApply)
+                    bool reapplyDeclined = (fMap.NeedsWarningBeforeApply && (DialogResult.OK != MessageBox.Show("It looks like you have already applied these fuel adds.  Are you sure you want to apply them again?", "Re-Apply?", MessageBoxButtons.OKCancel, MessageBoxIcon.Error)));
+                    if(!reapplyDeclined)
                     {
                         if(fMap.IsApplyDisabled)
                         {
@@ -565,7 +565,7 @@ namespace TorvaRia
                     for(int i = 1; i <= 6; ++i)
                     {
                         string gearLearnButton = string.Format(kGearLearnButtonFormat, i);
-                        if(spinButtonControlId == gearLearnButton)
+                        if(buttonControlId == gearLearnButton)
                         {
                             if(AConfirmGearForm.DoShowDialog())
                             {

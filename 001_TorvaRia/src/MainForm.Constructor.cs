@@ -375,8 +375,8 @@ namespace TorvaRia
                 // labels for six gears. An upper bound of 6 would add a (6,7) label.
                 for (int x = 1; x < 6; x++)
                 {
-                    string fTestDisplay = string.Format(kGearShiftLabelFormat, x, x + 1);
-                    fTextDisplays.Add(fTestDisplay, new ATextDisplay(this, new Point(xIcon, yIcon), GraphicFontType.GrayStandardSmall, fTestDisplay, fTestDisplay));
+                    string xShiftLabel = string.Format(kGearShiftLabelFormat, x, x + 1);
+                    fTextDisplays.Add(xShiftLabel, new ATextDisplay(this, new Point(xIcon, yIcon), GraphicFontType.GrayStandardSmall, xShiftLabel, xShiftLabel));
                 }
 
                 // Gauges:

@@ -874,8 +874,8 @@ namespace TorvaRia
                 {
                     AConfirmForm.appCulture = xCulture;
                     bool bSaveChanges;
-                    bool fDialogResult = AConfirmForm.ShowDialog(out bSaveChanges);
-                    if (fDialogResult)
+                    bool proceed = AConfirmForm.ShowDialog(out bSaveChanges);
+                    if (proceed)
                     {
                         // Saving happens before the fuel adds are applied, so the saved file holds
                         // the main map without them.

@@ -246,15 +246,15 @@ namespace TorvaRia
 				// Update our gauges.
 				//
                 int iAfrGaugeValue = 0;
-                int iErrorCode;
+                int iAfr;
                 if (fMap.IsSet(DiagnosticCode.AFR_SENSOR))
                 {
-                    fDdb.ReadFromCache("s.afr_sensor", out iErrorCode);
-                    iErrorCode = fMap.GetDisplayableAfr(iErrorCode);
+                    fDdb.ReadFromCache("s.afr_sensor", out iAfr);
+                    iAfr = fMap.GetDisplayableAfr(iAfr);
                     // Linear scale from displayable AFR to gauge percent: 110 gives 0, 130 gives
                     // 50, 150 gives 100. Nothing here clamps values outside 110..150. When the
                     // diagnostic is not set, the gauge gets 0.
-                    iAfrGaugeValue = (iErrorCode - 110) * 100 / 40;
+                    iAfrGaugeValue = (iAfr - 110) * 100 / 40;
                 }
 				fGauges[kGaugeAfr].SetValue(iAfrGaugeValue);
 
@@ -304,8 +304,8 @@ namespace TorvaRia
             {
                 int xCrossHair;
                 int yCrossHair;
-                int tpsCrossHair;
-                fMap.GetCurrentOperatingPoint(out xCrossHair, out yCrossHair, out tpsCrossHair);
+                int gearIndex;
+                fMap.GetCurrentOperatingPoint(out xCrossHair, out yCrossHair, out gearIndex);
                 // The operating point counts TPS from the bottom, while grid row 0 is the top row.
                 // For example, y = 3 becomes row 8. Values above 11 are clamped to row 0. Column 0
                 // holds the labels, so the RPM index moves right by one.

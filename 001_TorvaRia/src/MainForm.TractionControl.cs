@@ -842,10 +842,10 @@ namespace TorvaRia
             // blocks until the dialog closes, and the normal image is restored afterwards.
             this.cmdTab_Settings.BackgroundImage = TorvaRia.Properties.Resources.tab_diag;
 
-            forms.frmSettings testForm = new forms.frmSettings();
-            testForm.appCulture = xCulture;
-            testForm.ShowDialog();
-            testForm = null;
+            forms.frmSettings settingsForm = new forms.frmSettings();
+            settingsForm.appCulture = xCulture;
+            settingsForm.ShowDialog();
+            settingsForm = null;
 
             this.cmdTab_Settings.BackgroundImage = TorvaRia.Properties.Resources.tab_topgray;
 

@@ -154,11 +154,11 @@ namespace TorvaRia
 		SetSpinButtonsVisible(SpinButtonGroup.ShiftPoint, showQuickShiftTab && fMap.HasFeature(InstalledFeature.ShiftSwitch));
 
 		// Diagnostics output background circle
-		var shiftSwitchEnabled = fMap.HasFeature(InstalledFeature.DiagnosticsOutput);
-		fGraphicals[kTabDiagnosticsAlert].Visible = shiftSwitchEnabled == true && (isAfsAlert || isRpmAlert || isTpsAlert);
+		var diagnosticsOutputEnabled = fMap.HasFeature(InstalledFeature.DiagnosticsOutput);
+		fGraphicals[kTabDiagnosticsAlert].Visible = diagnosticsOutputEnabled == true && (isAfsAlert || isRpmAlert || isTpsAlert);
 		// This reads the alert visibility set on the line above, so the two lines must stay in
 		// this order. With the feature installed exactly one of the two shows.
-		fGraphicals[kTabDiagnosticsNormal].Visible = shiftSwitchEnabled == true && !fGraphicals[kTabDiagnosticsAlert].Visible;
+		fGraphicals[kTabDiagnosticsNormal].Visible = diagnosticsOutputEnabled == true && !fGraphicals[kTabDiagnosticsAlert].Visible;
 
 		fGraphicals[kButtonLoadAMap].Visible =
 			showLoadingScreen == false && afrMode == false &&
