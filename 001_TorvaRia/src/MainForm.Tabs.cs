@@ -347,7 +347,7 @@ namespace TorvaRia
 
             // This check runs after the switch, so for device type 6 it overrides whatever TPS
             // gauge visibility the selected tab set.
-            if (deviceType == 6)
+            if (deviceType == (int)DeviceType.ZTrax)
             {
                 gaugesTPS1.Visible = false;
             }

@@ -169,11 +169,11 @@ namespace TorvaRia
             if (symbolTableVersion >= 5) ifs |= InstalledFeature.BikeSummary;
 
             // qs4usb has its own memory layout, which forces a check for it
-            if (DeviceType.Qs4Usb == deviceType) ifs = (InstalledFeature)(0x02 + 0x08 + 0x10 + 0x80);
-            else ifs |= (InstalledFeature)(0x01 + 0x04 + 0x08); // all board types have these features
+            if (DeviceType.Qs4Usb == deviceType) ifs = InstalledFeature.Gear | InstalledFeature.Diagnostics | InstalledFeature.QuickShift | InstalledFeature.ShiftLight;
+            else ifs |= InstalledFeature.FuelMap | InstalledFeature.Mapping | InstalledFeature.Diagnostics; // all board types have these features
 
             if (DeviceType.PrileVanQs == deviceType || DeviceType.PrileVanDvQs == deviceType) ifs |= InstalledFeature.QuickShift;
-            if (DeviceType.PrileVanTc == deviceType || DeviceType.PrileVanDvTc == deviceType) ifs |= (InstalledFeature)(0x20 + 0x10);
+            if (DeviceType.PrileVanTc == deviceType || DeviceType.PrileVanDvTc == deviceType) ifs |= InstalledFeature.TractionControl | InstalledFeature.QuickShift;
             if (DeviceType.PrileVanDv == deviceType || DeviceType.PrileVanDvQs == deviceType || DeviceType.PrileVanDvTc == deviceType) ifs |= InstalledFeature.CylinderTrim;
             // Gear is added for every type except PrileVanMx and Pim2, including Qs4Usb.
             if (DeviceType.PrileVanMx != deviceType && DeviceType.Pim2 != deviceType) ifs |= InstalledFeature.Gear;

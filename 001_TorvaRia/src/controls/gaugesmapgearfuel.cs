@@ -118,7 +118,7 @@ namespace TorvaRia.controls
 
                 // Device type 6 hides this section. Gauge_DeviceType only stores the value, so it
                 // must be set before the _Visible setters run for the hiding to take effect.
-                lblTrack.Visible = (fGaugeDeviceType == 6) ? false : true;
+                lblTrack.Visible = (fGaugeDeviceType == (int)DeviceType.ZTrax) ? false : true;
                 picTrack.Visible = lblTrack.Visible;
             }
         }
@@ -167,7 +167,7 @@ namespace TorvaRia.controls
                 lblFuelAdjust.ForeColor = fGaugeFuelAdjust_Visible ? Color.DarkGray : colorDisabled;
                 lblFuelAdjust_Value.ForeColor = fGaugeFuelAdjust_Visible ? Color.White : colorDisabled;
 
-                lblFuelAdjust.Visible = (fGaugeDeviceType == 6) ? false: true;
+                lblFuelAdjust.Visible = (fGaugeDeviceType == (int)DeviceType.ZTrax) ? false: true;
                 lblFuelAdjust_Value.Visible = lblFuelAdjust.Visible;
 
             }
@@ -334,7 +334,7 @@ namespace TorvaRia.controls
                     lblDiag_ZAFM_Value.ForeColor = colorDisabled;
                 }
 
-                lblDiag_ZAFM.Visible = (fGaugeDeviceType == 6) ? false : true;
+                lblDiag_ZAFM.Visible = (fGaugeDeviceType == (int)DeviceType.ZTrax) ? false : true;
                 lblDiag_ZAFM_Value.Visible = lblDiag_ZAFM.Visible;
             }
         }
@@ -369,7 +369,7 @@ namespace TorvaRia.controls
                 lblSelfMap_TargetAfr.ForeColor = fGaugeTargetAfr_Visible ? Color.DarkGray : colorDisabled;
                 lblSelfMap_TargetAfrValue.ForeColor = fGaugeTargetAfr_Visible ? Color.White : colorDisabled;
 
-                lblSelfMap_TargetAfr.Visible = (fGaugeDeviceType == 6) ? false : true;
+                lblSelfMap_TargetAfr.Visible = (fGaugeDeviceType == (int)DeviceType.ZTrax) ? false : true;
                 lblSelfMap_TargetAfrValue.Visible = lblSelfMap_TargetAfr.Visible;
 
             }

@@ -175,7 +175,7 @@ namespace TorvaRia.forms
 
             // Device type 6 skips reading the stored TPS calibration. The switch below also hides
             // the TPS calibration controls for that type.
-            if (iDeviceType != 6)
+            if (iDeviceType != (int)DeviceType.ZTrax)
             {
                 // Read TPS calibration values
                 // Get value from device and write to cache, then read from cache
@@ -385,7 +385,7 @@ namespace TorvaRia.forms
             switch ( iDeviceType )
             {
                 #region LVcustom
-                case 6:
+                case (int)DeviceType.ZTrax:
                     lblDiag_TPS.Text = "SHIFT SWITCH";
                     lblDiag_TPS_Value.Visible = true;
                     lblDiag_RPM.Visible = true;
