@@ -15,7 +15,7 @@ using static TorvaRia.Tests.ProgramHarness;
 namespace TorvaRia.Tests
 {
     /// <summary>
-    /// Issue 10: connecting, the live status, the tabs by model, log replay and the debug window,
+    /// Connecting, the live status, the tabs by model, log replay and the debug window,
     /// each driven through the main window as a user would.
     /// </summary>
     public class ConnectAndStatusJobTests

@@ -11,7 +11,7 @@ using static TorvaRia.Tests.ProgramHarness;
 namespace TorvaRia.Tests
 {
     /// <summary>
-    /// The fuel map tab's jobs (issue 10) through the main window: the grid (typing, page keys,
+    /// The fuel map tab's jobs through the main window: the grid (typing, page keys,
     /// clipboard, select all), the grid edit form, and the fuel trim sliders with their text boxes.
     /// </summary>
     public class FuelMapJobTests

@@ -15,7 +15,7 @@ using static TorvaRia.Tests.ProgramHarness;
 namespace TorvaRia.Tests
 {
     /// <summary>
-    /// Issue 10: the language chosen at first start and in the settings, and the typed console.
+    /// The language chosen at first start and in the settings, and the typed console.
     /// </summary>
     public class LanguageAndConsoleJobTests
     {
