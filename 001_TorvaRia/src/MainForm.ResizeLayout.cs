@@ -293,24 +293,24 @@ namespace TorvaRia {
 				if (fMap.HasFeature (InstalledFeature.Fourth_Three_Cylinder_Psi_Sensors)) {
 					panFuelMap_Underline.Left = tbFuel_Gear1.Left + 5;
 					panFuelMap_Underline.Width = tbFuel_Rear.Left + tbFuel_Rear.Width - 10 - tbFuel_Gear1.Left;
-					lblFuel_Trim.Left = xShared.rbGetLocationCenter ((int)(lblFuel_Trim.Width), panFuelMap_Underline.Left, panFuelMap_Underline.Width);
+					lblFuel_Trim.Left = xShared.rbGetLocationCenter (lblFuel_Trim.Width, panFuelMap_Underline.Left, panFuelMap_Underline.Width);
 				}
 				else {
 					panFuelMap_Underline.Left = tbFuel_Gear1.Left - 5;
 					panFuelMap_Underline.Width = tbFuel_Gear6.Left + tbFuel_Gear6.Width - 10 - tbFuel_Gear1.Left;
-					lblFuel_Trim.Left = xShared.rbGetLocationCenter ((int)(lblFuel_Trim.Width), panFuelMap_Underline.Left, panFuelMap_Underline.Width);
+					lblFuel_Trim.Left = xShared.rbGetLocationCenter (lblFuel_Trim.Width, panFuelMap_Underline.Left, panFuelMap_Underline.Width);
 				}
-				lblFuel_Front.Left = xShared.rbGetLocationCenter ((int)(lblFuel_Front.Width), tbFuel_Front.Left, tbFuel_Front.Width);
-				lblFuel_Rear.Left = xShared.rbGetLocationCenter ((int)(lblFuel_Rear.Width), tbFuel_Rear.Left, tbFuel_Rear.Width);
-				lblFuel_Cylinder.Left = xShared.rbGetLocationCenter ((int)(lblFuel_Cylinder.Width), tbFuel_Front.Left, tbFuel_Rear.Left + tbFuel_Rear.Width - tbFuel_Front.Left);
+				lblFuel_Front.Left = xShared.rbGetLocationCenter (lblFuel_Front.Width, tbFuel_Front.Left, tbFuel_Front.Width);
+				lblFuel_Rear.Left = xShared.rbGetLocationCenter (lblFuel_Rear.Width, tbFuel_Rear.Left, tbFuel_Rear.Width);
+				lblFuel_Cylinder.Left = xShared.rbGetLocationCenter (lblFuel_Cylinder.Width, tbFuel_Front.Left, tbFuel_Rear.Left + tbFuel_Rear.Width - tbFuel_Front.Left);
 
-				lblFuel_Gear1.Left = xShared.rbGetLocationCenter ((int)(lblFuel_Gear1.Width), tbFuel_Gear1.Left, tbFuel_Gear1.Width);
-				lblFuel_Gear2.Left = xShared.rbGetLocationCenter ((int)(lblFuel_Gear2.Width), tbFuel_Gear2.Left, tbFuel_Gear2.Width);
-				lblFuel_Gear3.Left = xShared.rbGetLocationCenter ((int)(lblFuel_Gear3.Width), tbFuel_Gear3.Left, tbFuel_Gear3.Width);
-				lblFuel_Gear4.Left = xShared.rbGetLocationCenter ((int)(lblFuel_Gear4.Width), tbFuel_Gear4.Left, tbFuel_Gear4.Width);
-				lblFuel_Gear5.Left = xShared.rbGetLocationCenter ((int)(lblFuel_Gear5.Width), tbFuel_Gear5.Left, tbFuel_Gear5.Width);
-				lblFuel_Gear6.Left = xShared.rbGetLocationCenter ((int)(lblFuel_Gear6.Width), tbFuel_Gear6.Left, tbFuel_Gear6.Width);
-				lblFuel_Gear.Left = xShared.rbGetLocationCenter ((int)(lblFuel_Gear.Width), tbFuel_Gear1.Left, tbFuel_Gear6.Left + tbFuel_Gear6.Width - tbFuel_Gear1.Left);
+				lblFuel_Gear1.Left = xShared.rbGetLocationCenter (lblFuel_Gear1.Width, tbFuel_Gear1.Left, tbFuel_Gear1.Width);
+				lblFuel_Gear2.Left = xShared.rbGetLocationCenter (lblFuel_Gear2.Width, tbFuel_Gear2.Left, tbFuel_Gear2.Width);
+				lblFuel_Gear3.Left = xShared.rbGetLocationCenter (lblFuel_Gear3.Width, tbFuel_Gear3.Left, tbFuel_Gear3.Width);
+				lblFuel_Gear4.Left = xShared.rbGetLocationCenter (lblFuel_Gear4.Width, tbFuel_Gear4.Left, tbFuel_Gear4.Width);
+				lblFuel_Gear5.Left = xShared.rbGetLocationCenter (lblFuel_Gear5.Width, tbFuel_Gear5.Left, tbFuel_Gear5.Width);
+				lblFuel_Gear6.Left = xShared.rbGetLocationCenter (lblFuel_Gear6.Width, tbFuel_Gear6.Left, tbFuel_Gear6.Width);
+				lblFuel_Gear.Left = xShared.rbGetLocationCenter (lblFuel_Gear.Width, tbFuel_Gear1.Left, tbFuel_Gear6.Left + tbFuel_Gear6.Width - tbFuel_Gear1.Left);
 
 				//'[SM] SELFMAP TAB
 				//'self mapping module
@@ -426,7 +426,7 @@ namespace TorvaRia {
 				//'gear module
 				lblQS_Gear_desc.Font = clsCulture.fontGenericSubject;
 				lblQS_Gear_desc.Top = modulesheight / 2;
-				lblQS_Gear_desc.Left = xShared.rbGetLocationCenter ((int)(lblQS_Gear_desc.Width), 0, panQS_gridplace.Width);
+				lblQS_Gear_desc.Left = xShared.rbGetLocationCenter (lblQS_Gear_desc.Width, 0, panQS_gridplace.Width);
 
 				lblQS_Gear1.Top = lblQS_Gear_desc.Top + lblQS_Gear_desc.Height + 5;
 				lblQS_Gear2.Top = lblQS_Gear1.Top;
@@ -490,11 +490,11 @@ namespace TorvaRia {
 				tbQS_Gear5.SliderWidthHigh = tbQS_Gear1.SliderWidthHigh;
 				tbQS_Gear5.SliderWidthLow = tbQS_Gear1.SliderWidthLow;
 
-				lblQS_Gear1.Left = xShared.rbGetLocationCenter ((int)(lblQS_Gear1.Width), tbQS_Gear1.Left, tbQS_Gear1.Width);
-				lblQS_Gear2.Left = xShared.rbGetLocationCenter ((int)(lblQS_Gear2.Width), tbQS_Gear2.Left, tbQS_Gear2.Width);
-				lblQS_Gear3.Left = xShared.rbGetLocationCenter ((int)(lblQS_Gear3.Width), tbQS_Gear3.Left, tbQS_Gear3.Width);
-				lblQS_Gear4.Left = xShared.rbGetLocationCenter ((int)(lblQS_Gear4.Width), tbQS_Gear4.Left, tbQS_Gear4.Width);
-				lblQS_Gear5.Left = xShared.rbGetLocationCenter ((int)(lblQS_Gear5.Width), tbQS_Gear5.Left, tbQS_Gear5.Width);
+				lblQS_Gear1.Left = xShared.rbGetLocationCenter (lblQS_Gear1.Width, tbQS_Gear1.Left, tbQS_Gear1.Width);
+				lblQS_Gear2.Left = xShared.rbGetLocationCenter (lblQS_Gear2.Width, tbQS_Gear2.Left, tbQS_Gear2.Width);
+				lblQS_Gear3.Left = xShared.rbGetLocationCenter (lblQS_Gear3.Width, tbQS_Gear3.Left, tbQS_Gear3.Width);
+				lblQS_Gear4.Left = xShared.rbGetLocationCenter (lblQS_Gear4.Width, tbQS_Gear4.Left, tbQS_Gear4.Width);
+				lblQS_Gear5.Left = xShared.rbGetLocationCenter (lblQS_Gear5.Width, tbQS_Gear5.Left, tbQS_Gear5.Width);
 
 				// The ms labels sit 2 px right of each slider, with their bottom edge 2 px above
 				// the slider's bottom.
@@ -546,7 +546,7 @@ namespace TorvaRia {
 
 
 				fuelmapheight = txtQS_RPM1.Height + modulesheight * 2;
-				lblQS_RPM_desc.Top = panQS_RPM.Height / 2 - Convert.ToInt16 (fuelmapheight / (double)1.5);
+				lblQS_RPM_desc.Top = panQS_RPM.Height / 2 - Convert.ToInt16 (fuelmapheight / 1.5);
 				lblQS_RPM1.Top = lblQS_RPM_desc.Top + lblQS_RPM_desc.Height + 5;
 				lblQS_RPM2.Top = lblQS_RPM1.Top;
 				lblQS_RPM3.Top = lblQS_RPM1.Top;
@@ -582,12 +582,12 @@ namespace TorvaRia {
 				tbQS_RPM2.Top = tbQS_RPM5.Top;
 				tbQS_RPM1.Top = tbQS_RPM5.Top;
 
-				lblQS_RPM1.Left = xShared.rbGetLocationCenter ((int)(lblQS_RPM1.Width), tbQS_RPM1.Left, tbQS_RPM1.Width);
-				lblQS_RPM2.Left = xShared.rbGetLocationCenter ((int)(lblQS_RPM2.Width), tbQS_RPM2.Left, tbQS_RPM2.Width);
-				lblQS_RPM3.Left = xShared.rbGetLocationCenter ((int)(lblQS_RPM3.Width), tbQS_RPM3.Left, tbQS_RPM3.Width);
-				lblQS_RPM4.Left = xShared.rbGetLocationCenter ((int)(lblQS_RPM4.Width), tbQS_RPM4.Left, tbQS_RPM4.Width);
-				lblQS_RPM5.Left = xShared.rbGetLocationCenter ((int)(lblQS_RPM5.Width), tbQS_RPM5.Left, tbQS_RPM5.Width);
-				lblQS_RPM_desc.Left = xShared.rbGetLocationCenter ((int)(lblQS_RPM_desc.Width), tbQS_RPM1.Left, panQS_RPM.Width - tbQS_RPM1.Left);
+				lblQS_RPM1.Left = xShared.rbGetLocationCenter (lblQS_RPM1.Width, tbQS_RPM1.Left, tbQS_RPM1.Width);
+				lblQS_RPM2.Left = xShared.rbGetLocationCenter (lblQS_RPM2.Width, tbQS_RPM2.Left, tbQS_RPM2.Width);
+				lblQS_RPM3.Left = xShared.rbGetLocationCenter (lblQS_RPM3.Width, tbQS_RPM3.Left, tbQS_RPM3.Width);
+				lblQS_RPM4.Left = xShared.rbGetLocationCenter (lblQS_RPM4.Width, tbQS_RPM4.Left, tbQS_RPM4.Width);
+				lblQS_RPM5.Left = xShared.rbGetLocationCenter (lblQS_RPM5.Width, tbQS_RPM5.Left, tbQS_RPM5.Width);
+				lblQS_RPM_desc.Left = xShared.rbGetLocationCenter (lblQS_RPM_desc.Width, tbQS_RPM1.Left, panQS_RPM.Width - tbQS_RPM1.Left);
 
 
 
@@ -695,7 +695,7 @@ namespace TorvaRia {
 				txtTC_Gear1.Font = clsCulture.fontGenericBody;
 
 				fuelmapheight = txtTC_Gear1.Height + modulesheight * 2;
-				lblTC_Gear_desc.Top = panTC.Height / 2 - Convert.ToInt16 (fuelmapheight / (double)1.5);
+				lblTC_Gear_desc.Top = panTC.Height / 2 - Convert.ToInt16 (fuelmapheight / 1.5);
 				lblTC_Gear1.Top = lblTC_Gear_desc.Top + lblTC_Gear_desc.Height + 5;
 				lblTC_Gear2.Top = lblTC_Gear1.Top;
 				lblTC_Gear3.Top = lblTC_Gear1.Top;
@@ -740,13 +740,13 @@ namespace TorvaRia {
 				rbPositionTxtOnTb (txtTC_Gear2, tbTC_Gear2);
 				rbPositionTxtOnTb (txtTC_Gear1, tbTC_Gear1);
 
-				lblTC_Gear_desc.Left = xShared.rbGetLocationCenter ((int)(lblTC_Gear_desc.Width), tbTC_Gear1.Left, tbTC_Gear6.Left + tbTC_Gear6.Width - tbTC_Gear1.Left);
-				lblTC_Gear1.Left = xShared.rbGetLocationCenter ((int)(lblTC_Gear1.Width), tbTC_Gear1.Left, tbTC_Gear1.Width);
-				lblTC_Gear2.Left = xShared.rbGetLocationCenter ((int)(lblTC_Gear2.Width), tbTC_Gear2.Left, tbTC_Gear2.Width);
-				lblTC_Gear3.Left = xShared.rbGetLocationCenter ((int)(lblTC_Gear3.Width), tbTC_Gear3.Left, tbTC_Gear3.Width);
-				lblTC_Gear4.Left = xShared.rbGetLocationCenter ((int)(lblTC_Gear4.Width), tbTC_Gear4.Left, tbTC_Gear4.Width);
-				lblTC_Gear5.Left = xShared.rbGetLocationCenter ((int)(lblTC_Gear5.Width), tbTC_Gear5.Left, tbTC_Gear5.Width);
-				lblTC_Gear6.Left = xShared.rbGetLocationCenter ((int)(lblTC_Gear6.Width), tbTC_Gear6.Left, tbTC_Gear6.Width);
+				lblTC_Gear_desc.Left = xShared.rbGetLocationCenter (lblTC_Gear_desc.Width, tbTC_Gear1.Left, tbTC_Gear6.Left + tbTC_Gear6.Width - tbTC_Gear1.Left);
+				lblTC_Gear1.Left = xShared.rbGetLocationCenter (lblTC_Gear1.Width, tbTC_Gear1.Left, tbTC_Gear1.Width);
+				lblTC_Gear2.Left = xShared.rbGetLocationCenter (lblTC_Gear2.Width, tbTC_Gear2.Left, tbTC_Gear2.Width);
+				lblTC_Gear3.Left = xShared.rbGetLocationCenter (lblTC_Gear3.Width, tbTC_Gear3.Left, tbTC_Gear3.Width);
+				lblTC_Gear4.Left = xShared.rbGetLocationCenter (lblTC_Gear4.Width, tbTC_Gear4.Left, tbTC_Gear4.Width);
+				lblTC_Gear5.Left = xShared.rbGetLocationCenter (lblTC_Gear5.Width, tbTC_Gear5.Left, tbTC_Gear5.Width);
+				lblTC_Gear6.Left = xShared.rbGetLocationCenter (lblTC_Gear6.Width, tbTC_Gear6.Left, tbTC_Gear6.Width);
 
 
 				gaugesMapGearFuel1.Gauge_Culture = xCulture;

@@ -590,12 +590,10 @@ namespace TorvaRia
 			elements.Add(item);
 		}
 		foreach (var item in fTextDisplays.Values) {
-			ADisplayable add = item;
-			elements.Add(add);
+			elements.Add(item);
 		}
 		foreach (var item in fGauges.Values) {
-			ADisplayable add = item;
-			elements.Add(add);
+			elements.Add(item);
 		}
 		for (var ii = 0; ii < elements.Count; ii++) {
 			var inst = elements[ii];
@@ -623,8 +621,7 @@ namespace TorvaRia
 			elements.Remove(fGraphicals[kTabLoadingScreen]);
 		}
 		foreach (var inst in elements) {
-			ADisplayable add = inst;
-			doProc(add);
+			doProc(inst);
 		}
 	}
 	

@@ -202,9 +202,7 @@ namespace TorvaRia
                 }
             }
 
-            string ret = ToString(newValue);
-
-            return ret;
+            return ToString(newValue);
         }
 
         /// <summary>
