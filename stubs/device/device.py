@@ -10,7 +10,7 @@ GEAR_RATIOS = [0, 2700, 2000, 1600, 1350, 1200, 1100]
 
 def load_symbols(table):
     syms = {"v": (0, 4, [])} if 0 == table else {}
-    path = os.path.join(HERE, "..", "..", "002_TorvaRia", "src", "SymbolTable%d.dat" % table)
+    path = os.path.join(HERE, "..", "..", "TorvaRia.Library", "src", "SymbolTable%d.dat" % table)
     for line in open(path):
         cells = line.strip().split("\t")
         if len(cells) >= 3:
