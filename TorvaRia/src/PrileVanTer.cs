@@ -397,45 +397,45 @@ namespace TorvaRia
 						}
 					case kDisplayAfrError:
 					{
-						string ignoredAlarmTitle, ignoredAlarmString;
-						if (IsAfsError(out ignoredAlarmTitle, out ignoredAlarmString, false)
+						string displayTextLong, displayTextShort;
+						if (IsAfsError(out displayTextLong, out displayTextShort, false)
 							|| fMap.IsSet(DiagnosticCode.WidebandConnected) == false
 							|| fMap.IsSet(DiagnosticCode.FuelFeedback) == false) {
-							return ignoredAlarmString;
+							return displayTextShort;
 						} else {
 							return "";
 						}
 					}
 					case kDisplayRpmError:
 					{
-						string ignored;
-						return IsRpmError(out ignored) ? ignored : "";
+						string displayText;
+						return IsRpmError(out displayText) ? displayText : "";
 					}
 					case kDisplayRpmOk:
 					{
-						string ignored;
-						return IsRpmError(out ignored) == false ? ignored : "";
+						string displayText;
+						return IsRpmError(out displayText) == false ? displayText : "";
 					}
 					case kDisplayAfsError:
 					{
-						string ignored, alarm;
-						return IsAfsError(out ignored, out alarm, false) ? ignored : "";
+						string displayTextLong, displayTextShort;
+						return IsAfsError(out displayTextLong, out displayTextShort, false) ? displayTextLong : "";
 					}
 					case kDisplayAfsOk:
 					{
-						string ignored, alarm;
-						return IsAfsError(out ignored, out alarm, false) == false ? ignored : "";
+						string displayTextLong, displayTextShort;
+						return IsAfsError(out displayTextLong, out displayTextShort, false) == false ? displayTextLong : "";
 					}
 					case kDisplayTpsError:
 					{
-						string ignored;
-						return IsTpsError(out ignored) ? ignored : "";
+						string displayText;
+						return IsTpsError(out displayText) ? displayText : "";
 					}
 					case kDisplayTpsOk:
 					{
-						string ignored;
-						IsTpsError(out ignored);
-						return ignored;
+						string displayText;
+						IsTpsError(out displayText);
+						return displayText;
 					}
 					case kDisplayTps:
 					{
