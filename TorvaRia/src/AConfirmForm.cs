@@ -43,10 +43,10 @@ namespace TorvaRia
         private void SaveAskSetting()
         {
             Microsoft.Win32.RegistryKey	    hkDbns=Application.UserAppDataRegistry;
-            // Writes 0 when "don't show again" is ticked, 1 otherwise; only 0 suppresses the
-            // dialog.
+            // Writes 1 when "don't show again" is not ticked; else the choice the suppressed
+            // dialog repeats: 2 to save a copy first, 0 to modify in place.
             hkDbns.SetValue(kRegValueNameAskBeforeSmoothingOverwrite,
-                (fDontShowAgainCheckbox.Checked) ? 0 : 1);
+                (fDontShowAgainCheckbox.Checked) ? (fWasSaveFirstChosen ? 2 : 0) : 1);
         }
 
         private void fModifyButton_Click(object sender, System.EventArgs e)
@@ -79,12 +79,14 @@ namespace TorvaRia
                 // A missing value defaults to 1, so the dialog shows until a choice is stored. A
                 // value that is not an int makes the cast throw; the catch reports it and falls
                 // through to the dialog.
-                bShowDialog = (0 != (int)Application.UserAppDataRegistry.
-                    GetValue(kRegValueNameAskBeforeSmoothingOverwrite, (object)1));
+                int askSetting = (int)Application.UserAppDataRegistry.
+                    GetValue(kRegValueNameAskBeforeSmoothingOverwrite, (object)1);
+                bShowDialog = (0 != askSetting && 2 != askSetting);
                 if (bShowDialog == false)
                 {
-                    // A suppressed dialog always means modifying in place, with no copy.
-                    saveFirst = false;
+                    // A suppressed dialog repeats the stored choice: 2 saves a copy first, 0
+                    // modifies in place.
+                    saveFirst = (2 == askSetting);
                     return true;
                 }
             }

@@ -61,6 +61,12 @@ namespace TorvaRia.Tests
                 return dialog => All(dialog).OfType<Button>().First(b => caption == b.Text.Replace("&", "")).PerformClick();
             }
 
+            /// <summary>Ticks the dialog's check box, then clicks the button that reads caption.</summary>
+            public static Action<Form> TickAndPress(string caption)
+            {
+                return dialog => { All(dialog).OfType<CheckBox>().First().Checked = true; Press(caption)(dialog); };
+            }
+
             /// <summary>Types path as the file name of a file dialog and confirms it.</summary>
             public static Action<Form> File(string path)
             {
@@ -122,7 +128,8 @@ namespace TorvaRia.Tests
         {
             string targetsFile = AUserFile.GetFullPath("TargetAfrs");
             string savedTargets = File.Exists(targetsFile) ? File.ReadAllText(targetsFile) : null;
-            string mapCopy = TempPath();
+            string mapCopy = TempPath(), secondCopy = TempPath();
+            object savedAsk = Application.UserAppDataRegistry.GetValue("AskBeforeOverwrite");
             // On a machine with German number rules; the program keeps to English ones.
             CultureInfo machineCulture = CultureInfo.CurrentCulture;
             CultureInfo.CurrentCulture = new CultureInfo("de-DE");
@@ -157,27 +164,34 @@ namespace TorvaRia.Tests
                     TypeIntoCell(grid, 11 - row, col + 1, "14.5");
                     Assert.Equal(145, map.AfrTargetsTable.GetCellByIndex(col, row));
 
-                    // Apply, saving the map first; a second apply is cancelled at its warning.
+                    // Apply, saving the map first and asking no more; a second apply is cancelled
+                    // at its warning, a third saves a copy first unasked.
                     string fa = map.GetSectionByMapSpecific(MapSpecific.FuelAddByTpsAndRpm) + "[" + (col + 1) + "][" + (row + 1) + "]";
                     int before = program.FromDevice(fa);
-                    using (Dialogs dialogs = new Dialogs(Dialogs.Press("Save First"), Dialogs.File(mapCopy), Dialogs.Press("OK"), Dialogs.Press("Cancel")))
+                    using (Dialogs dialogs = new Dialogs(Dialogs.TickAndPress("Save First"), Dialogs.File(mapCopy), Dialogs.Press("OK"), Dialogs.Press("Cancel"), Dialogs.Press("OK"), Dialogs.File(secondCopy), Dialogs.Press("OK")))
                     {
                         program.Get<Button>("btnSelfMap_Apply").PerformClick();
                         Assert.Equal(before + fuelAdd, program.FromDevice(fa));
                         program.Get<Button>("btnSelfMap_Apply").PerformClick();
-                        Assert.True(dialogs.AllAnswered);
                         Assert.StartsWith("It looks like you have already applied", dialogs.Texts[3]);
+                        Assert.Equal(before + fuelAdd, program.FromDevice(fa));
+                        program.Get<Button>("btnSelfMap_Apply").PerformClick();
+                        Assert.True(dialogs.AllAnswered);
                     }
-                    Assert.Equal(before + fuelAdd, program.FromDevice(fa));
                     Assert.Equal("FuelAddByTpsAndRpm", File.ReadLines(mapCopy).First());
                     Assert.Equal(before.ToString(), File.ReadLines(mapCopy).ElementAt(1 + row).Split('\t')[col]);
+                    Assert.Equal((before + fuelAdd).ToString(), File.ReadLines(secondCopy).ElementAt(1 + row).Split('\t')[col]);
                 }
             }
             finally
             {
                 CultureInfo.CurrentCulture = machineCulture;
                 if (null != savedTargets) File.WriteAllText(targetsFile, savedTargets);
+                else File.Delete(targetsFile);
                 File.Delete(mapCopy);
+                File.Delete(secondCopy);
+                if (null == savedAsk) Application.UserAppDataRegistry.DeleteValue("AskBeforeOverwrite", false);
+                else Application.UserAppDataRegistry.SetValue("AskBeforeOverwrite", savedAsk);
             }
         }
 
