@@ -129,7 +129,7 @@ namespace TorvaRia.Tests
             string targetsFile = AUserFile.GetFullPath("TargetAfrs");
             string savedTargets = File.Exists(targetsFile) ? File.ReadAllText(targetsFile) : null;
             string mapCopy = TempPath(), secondCopy = TempPath();
-            object savedAsk = Application.UserAppDataRegistry.GetValue("AskBeforeOverwrite");
+            object savedAsk = Application.UserAppDataRegistry.GetValue(ShiftTcDiagnosticsJobTests.kAskBeforeOverwrite);
             // On a machine with German number rules; the program keeps to English ones.
             CultureInfo machineCulture = CultureInfo.CurrentCulture;
             CultureInfo.CurrentCulture = new CultureInfo("de-DE");
@@ -190,8 +190,8 @@ namespace TorvaRia.Tests
                 else File.Delete(targetsFile);
                 File.Delete(mapCopy);
                 File.Delete(secondCopy);
-                if (null == savedAsk) Application.UserAppDataRegistry.DeleteValue("AskBeforeOverwrite", false);
-                else Application.UserAppDataRegistry.SetValue("AskBeforeOverwrite", savedAsk);
+                if (null == savedAsk) Application.UserAppDataRegistry.DeleteValue(ShiftTcDiagnosticsJobTests.kAskBeforeOverwrite, false);
+                else Application.UserAppDataRegistry.SetValue(ShiftTcDiagnosticsJobTests.kAskBeforeOverwrite, savedAsk);
             }
         }
 

@@ -19,7 +19,7 @@ namespace TorvaRia.Tests
         const string kConfirmGear = "ConfirmGear";
 
         /// <summary>AConfirmForm's setting under Application.UserAppDataRegistry: 0 skips the TC mode confirmation.</summary>
-        const string kAskBeforeOverwrite = "AskBeforeOverwrite";
+        internal const string kAskBeforeOverwrite = "AskBeforeOverwrite";
 
         /// <summary>Opens the program on the stand-in device of that type and waits until it has read the device.</summary>
         static ProgramHarness Connect(int deviceType)
